@@ -1,0 +1,1229 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email.PersonalInfo;
+using Aspose.Email.Mapi;
+using Aspose.Email.Tools.Search;
+using Aspose.Email.Clients;
+using Aspose.Email.Clients.Exchange;
+using System.Windows.Forms;
+
+namespace CyteDex
+{
+    class IGNPstMerger
+    {
+        public static PersonalStorage pstStorage = null;
+        public static PersonalStorage newpstStorage = null;
+        public static FolderInfo inboxFolder = null;
+        public static string rootFolderName = null;
+        public static string savePath = null;
+        public static string pstFileName = null;
+        public static string logPath = null;
+        public static List<int> listMessageSize = new List<int>();
+        public static int fileNameCounter = 0;        
+        public static int totalMessages = 0;
+        public static int itemsMerged = 0;
+        public static int messagesPerPage = 0;
+        public static int totalPages = 0;
+        public static int mailCount = 0;
+        public static int messageIndex = 0;
+        public static int msgCount = 0;
+        public static int startIndex = 0;
+        public static int fileSize = 0;
+        public static StreamWriter streamWriter = null;
+        public static PersonalStorageQueryBuilder queryBuilder = new PersonalStorageQueryBuilder();
+        public static ExchangeFolderInfo newFolderInfo = null;
+        public static ExchangeFolderInfo rootFolderInfo = null;
+
+        //MapiMessage object that represent a message
+        public static MapiMessage mapiMessage = null;
+        public static MapiContact mapiContact = null;
+        public static MapiCalendar mapiCalendar = null;
+        public static MapiTask mapiTask = null;
+        public static Contact newContact = null;
+
+        //MessageInfoCollection class to get list of all messages in specific folder
+        public static MessageInfoCollection messageInfoCollection = null;
+        //To read the Pst file merge the messages in targeted pst files.
+        public static void readPstFile()
+        {
+            // The license is loaded before any other Aspose.Email call, so the storage and
+            // Exchange calls below run under it.
+            Aspose.Email.License lic = new Aspose.Email.License();
+            lic.SetLicense("Aspose.Email.lic");
+
+            // These counters and the pause flag are reset at the start of every run, so figures
+            // from a previous run do not carry over.
+            globalVarIGN.totalItem = 0;
+            globalVarIGN.duplicateItems = 0;
+            globalVarIGN.pauseSplit = false;
+
+            if (globalVarIGN.mergeNewPst)
+            {
+                // The output folder name carries a timestamp to the second, so each new-file run
+                // writes to its own folder.
+                if (!Directory.Exists(globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+                {
+                    Directory.CreateDirectory(globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\");
+                }
+
+
+                savePath = globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\";
+                logPath = savePath;
+
+                // A new Unicode data file is created inside the timestamped folder, and every
+                // source file merges into it.
+                newpstStorage = PersonalStorage.Create(savePath + "OutlookMerger.pst", FileFormatVersion.Unicode);
+                newpstStorage.Store.ChangeDisplayName("Zentedor Merger for Outlook");
+            }
+            else if (globalVarIGN.mergeExisting)
+            {
+                // When merging into an existing file, the log and save path are the folder that
+                // holds that file, everything before the last backslash.
+                logPath = globalVarIGN.outputPath.Substring(0, globalVarIGN.outputPath.LastIndexOf("\\"));
+                newpstStorage = PersonalStorage.FromFile(globalVarIGN.outputPath);
+                savePath = logPath;
+            }
+
+            // In online mode there is no target data file, so the log goes to a timestamped folder
+            // on the desktop.
+            if (globalVarIGN.merge365)
+            {
+                logPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Zentedor" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\";
+                Directory.CreateDirectory(logPath);
+                savePath = logPath;
+            }
+
+            // The log is opened in append mode, so reruns into the same folder add to the earlier
+            // log instead of replacing it.
+            streamWriter = new StreamWriter(System.IO.File.Open(logPath + "\\ZentedorPstMergerLog.txt", System.IO.FileMode.Append));
+
+            foreach (string pstFile in globalVarIGN.pstFiles)
+            {
+                if (globalVarIGN.stopSplit)
+                {
+                    break;
+                }
+
+                // The pause loop pumps Windows messages so the form stays responsive and can clear
+                // pauseSplit; it waits here until that happens.
+                while (globalVarIGN.pauseSplit)
+                {
+                    Application.DoEvents();
+                }
+
+                streamWriter.WriteLine("File Name :\t" + pstFile);
+                // Time of day is cut at its last '.', which drops the fractional seconds, e.g.
+                // "14:05:09.1234567" is written as "14:05:09".
+                streamWriter.WriteLine("Starting Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+
+                globalVarIGN.fileName = pstFile;
+
+                // load the PST file in PersonalStorage object
+                pstStorage = PersonalStorage.FromFile(pstFile);
+                // The file name without extension names the top-level target folder when files are
+                // joined, and the online folder created below.
+                pstFileName = Path.GetFileNameWithoutExtension(pstFile);
+                rootFolderName = pstStorage.RootFolder.DisplayName;
+
+                FolderInfoCollection subFolders;
+
+                if (globalVarIGN.merge365)
+                {
+                    if (globalVarIGN.joinFile)
+                    {
+                        try
+                        {
+                            // Creation may fail when the folder already exists; the failure is
+                            // ignored because the folder is then found by name in the listing
+                            // below.
+                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, pstFileName);
+                        }
+                        catch
+                        {
+
+                        }
+                        ExchangeFolderInfoCollection subFolders1 = globalVarIGN.iewClient.ListSubFolders(globalVarIGN.iewClient.MailboxInfo.RootUri);
+
+                        foreach (ExchangeFolderInfo subFolder in subFolders1)
+                        {
+                            if (globalVarIGN.stopSplit)
+                            {
+                                break;
+                            }
+                            while (globalVarIGN.pauseSplit)
+                            {
+                                System.Windows.Forms.Application.DoEvents();
+                            }
+                            // The folder is matched by display name; under it a child named after
+                            // the source root folder is created, and rootFolderInfo keeps the
+                            // parent for the join path in MergePstFile.
+                            if (subFolder.DisplayName == pstFileName)
+                            {
+                                try
+                                {
+                                    rootFolderInfo = subFolder;
+                                    globalVarIGN.iewClient.CreateFolder(subFolder.Uri, rootFolderName);
+                                }
+                                catch
+                                {
+
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // Merging starts at the root's direct subfolders and recurses from there.
+                subFolders = pstStorage.RootFolder.GetSubFolders();
+                MergePstFile(subFolders);
+                streamWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+            }
+
+            pstStorage.Dispose();
+
+            // In online mode no target data file was opened, so there is none to dispose.
+            if (!globalVarIGN.merge365)
+            {
+                newpstStorage.Dispose();
+            }
+
+            streamWriter.WriteLine("Duplicate Items :\t" + globalVarIGN.duplicateItems);
+            streamWriter.WriteLine("Total Items Merged :\t" + itemsMerged);
+            streamWriter.Close();
+
+            // Progress fields are cleared and taskComplete is set last, so the form sees a
+            // finished state only after the log is closed.
+            globalVarIGN.itemcount = 0;
+            globalVarIGN.fileName = "";
+            globalVarIGN.folderName = "";
+            globalVarIGN.folderItem = 0;
+            globalVarIGN.totalItem = 0;
+            globalVarIGN.savePath = savePath;
+
+            globalVarIGN.taskComplete = true;
+        }
+
+        //Method used to MergePstFile all targeted file folder into .pst file 
+        public static void MergePstFile(FolderInfoCollection folderInfoCollection)
+        {
+            foreach (FolderInfo folderInfo in folderInfoCollection)
+            {
+                if (globalVarIGN.stopSplit)
+                {
+                    break;
+                }
+
+                while (globalVarIGN.pauseSplit)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+
+                // The category is decided by a substring of the full path: "Contact" goes to the
+                // contacts switch, "Calendar" to the calendar switch, and everything else counts
+                // as mail.
+                if (folderInfo.RetrieveFullPath().Contains("Contact"))
+                {
+                    if (globalVarIGN.mergeContacts == false)
+                    {
+                        continue;
+                    }
+                }
+                else if (folderInfo.RetrieveFullPath().Contains("Calendar"))
+                {
+                    if (globalVarIGN.mergeCalendars == false)
+                    {
+                        continue;
+                    }
+                }
+                else
+                {
+                    if (globalVarIGN.mergeMails == false)
+                    {
+                        continue;
+                    }
+                }
+
+                if (globalVarIGN.stopSplit)
+                {
+                    break;
+                }
+
+                foreach (string folder in globalVarIGN.selectedFolders)
+                {
+                    if (globalVarIGN.stopSplit)
+                    {
+                        break;
+                    }
+
+                    while (globalVarIGN.pauseSplit)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+
+                    // Entries containing ".pst" stand for whole files and are not folder paths, so
+                    // they are skipped; folder entries use '/' and are compared after it is turned
+                    // into '\\'.
+                    if (!folder.Contains(".pst"))
+                    {
+                        if (folderInfo.RetrieveFullPath() == folder.Replace("/", "\\"))
+                        {
+                            // The size list is per folder; clearing it keeps sizes from one folder
+                            // from marking items in another as duplicates.
+                            listMessageSize.Clear();
+                            globalVarIGN.folderName = folderInfo.DisplayName;
+                            streamWriter.WriteLine("Folder Name :\t" + globalVarIGN.folderName);
+                            if (globalVarIGN.mergeExisting || globalVarIGN.mergeNewPst)
+                            {
+                                // This sets inboxFolder to the matching target folder, creating
+                                // the path if needed; everything added below goes into it.
+                                pstFolderCreation(folderInfo);
+
+                                //Collects the sizes of the messages already in the target folder
+                                if (globalVarIGN.removeDuplicates)
+                                {
+                                    // The list is seeded with the sizes of items already in the
+                                    // target folder, so re-merging into an existing file skips
+                                    // what is already there.
+                                    foreach (MessageInfo messageInfo in inboxFolder.EnumerateMessages())
+                                    {
+                                        fileSize = messageInfo.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                        listMessageSize.Add(fileSize);
+                                    }
+                                }
+
+                                // mailCount and itemcount count per folder, so the demo limit of
+                                // 50 applies to each folder separately.
+                                mailCount = 0;
+                                globalVarIGN.itemcount = 0;
+                                if (globalVarIGN.meregeAllItems)
+                                {
+                                    totalMessages = folderInfo.ContentCount;
+                                    globalVarIGN.prgsMaxValue = totalMessages;
+
+                                    // Items are read in pages of 2000 to bound the size of each
+                                    // GetContents call.
+                                    messagesPerPage = 2000;
+                                    // The page count is rounded up: for 4500 items, 4500 / 2000 =
+                                    // 2 with 500 left over, so there are 3 pages.
+                                    totalPages = totalMessages / messagesPerPage;
+                                    if (totalMessages > (totalPages * messagesPerPage))
+                                    {
+                                        totalPages++;
+                                    }
+
+                                    msgCount = 0;
+                                    for (int index = 1; index <= totalPages; index++)
+                                    {
+                                        // In the demo license, copying stops once 50 items have
+                                        // been processed in this folder; the check runs per page
+                                        // and per item.
+                                        if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                        {
+                                            break;
+                                        }
+                                        if (globalVarIGN.stopSplit)
+                                        {
+                                            break;
+                                        }
+                                        while (globalVarIGN.pauseSplit)
+                                        {
+                                            System.Windows.Forms.Application.DoEvents();
+                                        }
+                                        startIndex = (index - 1) * messagesPerPage;
+                                        // The last page asks only for what remains, total minus
+                                        // items already counted, e.g. 4500 - 4000 = 500.
+                                        if (index == totalPages)
+                                        {
+                                            messagesPerPage = totalMessages - msgCount;
+                                        }
+                                        messageInfoCollection = folderInfo.GetContents(startIndex, messagesPerPage);
+
+                                        foreach (MessageInfo msgInfo in messageInfoCollection)
+                                        {
+                                            if (globalVarIGN.stopSplit)
+                                            {
+                                                break;
+                                            }
+
+                                            if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                            {
+                                                break;
+                                            }
+
+                                            while (globalVarIGN.pauseSplit)
+                                            {
+                                                System.Windows.Forms.Application.DoEvents();
+                                            }
+
+                                            try
+                                            {
+                                                //Extract the mapi message
+                                                mapiMessage = pstStorage.ExtractMessage(msgInfo);
+
+                                                // Duplicates are detected by PR_MESSAGE_SIZE alone:
+                                                // any item whose size equals one already seen in
+                                                // this folder is counted as a duplicate and not
+                                                // added.
+                                                if (globalVarIGN.removeDuplicates)
+                                                {
+                                                    fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                    messageIndex = listMessageSize.IndexOf(fileSize);
+                                                    if (messageIndex == -1)
+                                                    {
+                                                        // A new size is recorded at once, so a second source
+                                                        // item of the same size in this run is also treated
+                                                        // as a duplicate.
+                                                        listMessageSize.Add(fileSize);
+                                                        inboxFolder.AddMessage(mapiMessage);
+                                                    }
+                                                    else
+                                                    {
+                                                        globalVarIGN.duplicateItems++;
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    inboxFolder.AddMessage(mapiMessage);
+                                                }
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                            }
+
+                                            // Counters advance even when extraction or adding
+                                            // throws, so the progress bar keeps its pace and a
+                                            // failed item still counts toward the demo limit.
+                                            msgCount++;
+                                            mailCount++;
+                                            globalVarIGN.itemcount = mailCount;
+                                            // The target folder's content count is reported, which
+                                            // differs from itemcount when duplicates are skipped
+                                            // or the folder already held items.
+                                            globalVarIGN.folderItem = inboxFolder.ContentCount;
+                                            globalVarIGN.totalItem++;
+                                        }
+                                    }
+                                }
+                                else if (globalVarIGN.mergeByMonth)
+                                {
+                                    // The range runs from the chosen month date up to the start of
+                                    // tomorrow, so items sent today are included.
+                                    DateTime systemDate = DateTime.Now;
+                                    systemDate = systemDate.Date;
+                                    DateTime tomorrow = systemDate.AddDays(1);
+                                    queryBuilder.SentDate.Since(globalVarIGN.mergeMonth.Date);
+                                    queryBuilder.SentDate.Before(tomorrow.Date);
+
+                                    // Only items whose sent date falls in the range are fetched,
+                                    // in one query without paging, and the progress maximum is the
+                                    // count of that result.
+                                    messageInfoCollection = folderInfo.GetContents(queryBuilder.GetQuery());
+
+                                    globalVarIGN.prgsMaxValue = messageInfoCollection.Count;
+
+                                    foreach (MessageInfo msgInfo in messageInfoCollection)
+                                    {
+                                        try
+                                        {
+                                            if (globalVarIGN.stopSplit)
+                                            {
+                                                break;
+                                            }
+
+                                            if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                            {
+                                                break;
+                                            }
+
+                                            while (globalVarIGN.pauseSplit)
+                                            {
+                                                System.Windows.Forms.Application.DoEvents();
+                                            }
+
+                                            //Extract the mapi message
+                                            mapiMessage = pstStorage.ExtractMessage(msgInfo);
+
+                                            if (globalVarIGN.removeDuplicates)
+                                            {
+                                                fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                messageIndex = listMessageSize.IndexOf(fileSize);
+                                                if (messageIndex == -1)
+                                                {
+                                                    listMessageSize.Add(fileSize);
+                                                    inboxFolder.AddMessage(mapiMessage);
+                                                }
+                                                else
+                                                {
+                                                    globalVarIGN.duplicateItems++;
+                                                }
+                                            }
+                                            else
+                                            {
+                                                inboxFolder.AddMessage(mapiMessage);
+                                            }
+
+                                            mailCount++;
+                                            globalVarIGN.itemcount = mailCount;
+                                            globalVarIGN.folderItem = inboxFolder.ContentCount;
+                                            globalVarIGN.totalItem++;
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                        }
+                                    }
+                                }
+                                else if (globalVarIGN.mergeByDate)
+                                {
+                                    // The date range uses the date part of both ends, so any time
+                                    // of day in the pickers is ignored.
+                                    queryBuilder.SentDate.Since(globalVarIGN.mergeFromDate.Date);
+                                    queryBuilder.SentDate.Before(globalVarIGN.mergeToDate.Date);
+
+                                    messageInfoCollection = folderInfo.GetContents(queryBuilder.GetQuery());
+
+                                    globalVarIGN.prgsMaxValue = messageInfoCollection.Count;
+
+                                    foreach (MessageInfo msgInfo in messageInfoCollection)
+                                    {
+                                        try
+                                        {
+                                            if (globalVarIGN.stopSplit)
+                                            {
+                                                break;
+                                            }
+
+                                            if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                            {
+                                                break;
+                                            }
+
+                                            while (globalVarIGN.pauseSplit)
+                                            {
+                                                System.Windows.Forms.Application.DoEvents();
+                                            }
+
+                                            //Extract message from pst file msg by msg
+                                            mapiMessage = pstStorage.ExtractMessage(msgInfo);
+
+                                            if (globalVarIGN.removeDuplicates)
+                                            {
+                                                fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                messageIndex = listMessageSize.IndexOf(fileSize);
+                                                if (messageIndex == -1)
+                                                {
+                                                    listMessageSize.Add(fileSize);
+                                                    inboxFolder.AddMessage(mapiMessage);
+                                                }
+                                                else
+                                                {
+                                                    globalVarIGN.duplicateItems++;
+                                                }
+                                            }
+                                            else
+                                            {
+                                                inboxFolder.AddMessage(mapiMessage);
+                                            }
+
+                                            mailCount++;
+                                            globalVarIGN.itemcount = mailCount;
+                                            globalVarIGN.folderItem = inboxFolder.ContentCount;
+                                            globalVarIGN.totalItem++;
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                        }
+                                    }
+                                }
+                            }
+                            else if (globalVarIGN.merge365)
+                            {
+                                int totalCount = 0;
+
+                                if (globalVarIGN.mergeFile)
+                                {
+                                    // With mergeFile the source root name is removed and the first
+                                    // remaining segment becomes a top-level mailbox folder, e.g.
+                                    // "Top/Inbox/Work" with root "Top" gives "Inbox/Work" and the
+                                    // folder "Inbox".
+                                    string path = folder.Replace(rootFolderName, "");
+
+                                    if (path.Substring(0, 1) == "/")
+                                    {
+                                        path = path.Remove(0, 1);
+                                    }
+
+                                    string folder1 = null;
+
+                                    if (path.Contains("/"))
+                                    {
+                                        string[] folderPath = path.Split('/');
+                                        folder1 = folderPath[0];
+                                    }
+                                    else
+                                    {
+                                        folder1 = path;
+                                    }
+
+                                    try
+                                    {
+                                        // The Exchange folder type follows the name, so contact,
+                                        // calendar and task folders can hold those item kinds.
+                                        if (folder.Contains("Contact"))
+                                        {
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1, ExchangeFolderType.Contact);
+                                        }
+                                        else if (folder.Contains("Calendar"))
+                                        {
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1, ExchangeFolderType.Appointment);
+                                        }
+                                        else if (folder.Contains("Task"))
+                                        {
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1, ExchangeFolderType.Task);
+                                        }
+                                        else
+                                        {
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1);
+                                        }
+                                    }
+                                    catch
+                                    {
+
+                                    }
+
+                                    // The folder is looked up by name after creation, because
+                                    // creation failures are ignored when it already exists.
+                                    ExchangeFolderInfoCollection subFolders = globalVarIGN.iewClient.ListSubFolders(globalVarIGN.iewClient.MailboxInfo.RootUri);
+
+                                    foreach (ExchangeFolderInfo subFolder in subFolders)
+                                    {
+                                        while (globalVarIGN.pauseSplit)
+                                        {
+                                            System.Windows.Forms.Application.DoEvents();
+                                        }
+                                        if (subFolder.DisplayName == folder1)
+                                        {
+                                            // For nested paths the remaining segments are created
+                                            // from index 1, the segment right below folder1;
+                                            // otherwise folder1 itself is the target.
+                                            if (path.Contains("/"))
+                                            {
+                                                totalCount = totalCount + 1;
+                                                exchangeFolderCreation(path, totalCount, subFolder);
+                                            }
+                                            else
+                                            {
+                                                newFolderInfo = subFolder;
+                                            }
+                                        }
+                                    }
+                                }
+                                else if (globalVarIGN.joinFile)
+                                {
+                                    // With joinFile the source folder path is rebuilt under the
+                                    // root-named folder made in readPstFile.
+                                    ExchangeFolderInfoCollection subFolders = globalVarIGN.iewClient.ListSubFolders(rootFolderInfo.Uri);
+
+                                    foreach (ExchangeFolderInfo subFolder in subFolders)
+                                    {
+                                        while (globalVarIGN.pauseSplit)
+                                        {
+                                            System.Windows.Forms.Application.DoEvents();
+                                        }
+                                        if (subFolder.DisplayName == rootFolderName)
+                                        {
+                                            if (folder.Contains("/"))
+                                            {
+                                                totalCount = totalCount + 1;
+                                                exchangeFolderCreation(folder, totalCount, subFolder);
+                                            }
+                                            else
+                                            {
+                                                newFolderInfo = subFolder;
+                                            }
+                                        }
+                                    }
+                                }
+
+                                // For online targets the size list is seeded from the sizes that
+                                // Exchange reports for items already in the target folder.
+                                if (globalVarIGN.removeDuplicates)
+                                {
+                                    foreach (ExchangeMessageInfo msgInfo in globalVarIGN.iewClient.ListMessages(newFolderInfo.Uri))
+                                    {
+                                        fileSize = msgInfo.Size;
+                                        listMessageSize.Add(fileSize);
+                                    }
+                                }
+
+                                // This local count shadows the static one and restarts at zero for
+                                // each folder, so the demo limit counts only items sent in this
+                                // folder.
+                                int mailCount = 0;
+
+                                if (globalVarIGN.meregeAllItems)
+                                {
+                                    totalMessages = folderInfo.ContentCount;
+                                    globalVarIGN.prgsMaxValue = totalMessages;
+
+                                    messagesPerPage = 2000;
+                                    totalPages = totalMessages / messagesPerPage;
+                                    if (totalMessages > (totalPages * messagesPerPage))
+                                    {
+                                        totalPages++;
+                                    }
+
+                                    msgCount = 0;
+                                    for (int index = 1; index <= totalPages; index++)
+                                    {
+                                        if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                        {
+                                            break;
+                                        }
+                                        if (globalVarIGN.stopSplit)
+                                        {
+                                            break;
+                                        }
+                                        while (globalVarIGN.pauseSplit)
+                                        {
+                                            System.Windows.Forms.Application.DoEvents();
+                                        }
+                                        startIndex = (index - 1) * messagesPerPage;
+                                        if (index == totalPages)
+                                        {
+                                            messagesPerPage = totalMessages - msgCount;
+                                        }
+                                        messageInfoCollection = folderInfo.GetContents(startIndex, messagesPerPage);
+
+                                        foreach (MessageInfo msgInfo in messageInfoCollection)
+                                        {
+                                            try
+                                            {
+                                                if (globalVarIGN.stopSplit)
+                                                {
+                                                    break;
+                                                }
+
+                                                if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                                {
+                                                    break;
+                                                }
+
+                                                while (globalVarIGN.pauseSplit)
+                                                {
+                                                    System.Windows.Forms.Application.DoEvents();
+                                                }
+
+                                                //Extract the mapi message
+                                                mapiMessage = pstStorage.ExtractMessage(msgInfo);
+
+                                                // Online, the item type is chosen from the source
+                                                // folder's display name: contacts, appointments and
+                                                // tasks are converted and created with their own
+                                                // calls, and only mail goes through the size check.
+                                                if (folderInfo.DisplayName.Contains("Contact"))
+                                                {
+                                                    // Contacts are created with no folder argument,
+                                                    // unlike appointments and tasks, which go to
+                                                    // newFolderInfo.
+                                                    mapiContact = (MapiContact)mapiMessage.ToMapiMessageItem();
+                                                    newContact = (Contact)mapiContact;
+                                                    globalVarIGN.iewClient.CreateContact(newContact);
+                                                }
+                                                else if (folderInfo.DisplayName.Contains("Calendar"))
+                                                {
+                                                    mapiCalendar = (MapiCalendar)mapiMessage.ToMapiMessageItem();
+                                                    globalVarIGN.iewClient.CreateAppointment(mapiCalendar, newFolderInfo.Uri);
+                                                }
+                                                else if (folderInfo.DisplayName.Contains("Tasks"))
+                                                {
+                                                    mapiTask = (MapiTask)mapiMessage.ToMapiMessageItem();
+                                                    globalVarIGN.iewClient.CreateTask(newFolderInfo.Uri, mapiTask);
+                                                }
+                                                else
+                                                {
+                                                    if (globalVarIGN.removeDuplicates)
+                                                    {
+                                                        fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                        messageIndex = listMessageSize.IndexOf(fileSize);
+                                                        if (messageIndex == -1)
+                                                        {
+                                                            listMessageSize.Add(fileSize);
+                                                            // Messages are appended to the target folder URI;
+                                                            // the third argument is passed as true on every
+                                                            // append.
+                                                            globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
+                                                        }
+                                                        else
+                                                        {
+                                                            globalVarIGN.duplicateItems++;
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
+                                                    }
+                                                }
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                            }
+                                            // Each extracted message is disposed after upload so
+                                            // memory does not grow over large folders.
+                                            mapiMessage.Dispose();
+
+                                            msgCount++;
+                                            mailCount++;
+                                            globalVarIGN.itemcount = mailCount;
+                                            // Progress shows the Exchange folder's TotalCount as
+                                            // read from newFolderInfo.
+                                            globalVarIGN.folderItem = newFolderInfo.TotalCount;
+                                            globalVarIGN.totalItem++;
+                                        }
+                                    }
+                                }
+                                else if (globalVarIGN.mergeByMonth)
+                                {
+                                    try
+                                    {
+                                        DateTime systemDate = DateTime.Now;
+                                        systemDate = systemDate.Date;
+                                        DateTime tomorrow = systemDate.AddDays(1);
+                                        queryBuilder.SentDate.Since(globalVarIGN.mergeMonth.Date);
+                                        queryBuilder.SentDate.Before(tomorrow.Date);
+
+                                        messageInfoCollection = folderInfo.GetContents(queryBuilder.GetQuery());
+
+                                        globalVarIGN.prgsMaxValue = messageInfoCollection.Count;
+
+                                        foreach (MessageInfo msgInfo in messageInfoCollection)
+                                        {
+                                            if (globalVarIGN.stopSplit)
+                                            {
+                                                break;
+                                            }
+
+                                            if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                            {
+                                                break;
+                                            }
+
+                                            while (globalVarIGN.pauseSplit)
+                                            {
+                                                System.Windows.Forms.Application.DoEvents();
+                                            }
+                                            try
+                                            {
+                                                //Extract the mapi message
+                                                mapiMessage = pstStorage.ExtractMessage(msgInfo);
+
+                                                if (folderInfo.DisplayName.Contains("Contact"))
+                                                {
+                                                    mapiContact = (MapiContact)mapiMessage.ToMapiMessageItem();
+                                                    newContact = (Contact)mapiContact;
+                                                    globalVarIGN.iewClient.CreateContact(newContact);
+                                                }
+                                                else if (folderInfo.DisplayName.Contains("Calendar"))
+                                                {
+                                                    mapiCalendar = (MapiCalendar)mapiMessage.ToMapiMessageItem();
+                                                    globalVarIGN.iewClient.CreateAppointment(mapiCalendar, newFolderInfo.Uri);
+                                                }
+                                                else if (folderInfo.DisplayName.Contains("Tasks"))
+                                                {
+                                                    mapiTask = (MapiTask)mapiMessage.ToMapiMessageItem();
+                                                    globalVarIGN.iewClient.CreateTask(newFolderInfo.Uri, mapiTask);
+                                                }
+                                                else
+                                                {
+                                                    if (globalVarIGN.removeDuplicates)
+                                                    {
+                                                        fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                        messageIndex = listMessageSize.IndexOf(fileSize);
+                                                        if (messageIndex == -1)
+                                                        {
+                                                            listMessageSize.Add(fileSize);
+                                                            globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
+                                                        }
+                                                        else
+                                                        {
+                                                            globalVarIGN.duplicateItems++;
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
+                                                    }
+                                                }
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                            }
+
+                                            mailCount++;
+                                            globalVarIGN.itemcount = mailCount;
+                                            globalVarIGN.folderItem = newFolderInfo.TotalCount;
+                                            globalVarIGN.totalItem++;
+                                        }
+                                    }
+                                    catch
+                                    {
+
+                                    }
+                                }
+                                else if (globalVarIGN.mergeByDate)
+                                {
+                                    try
+                                    {
+                                        queryBuilder.SentDate.Since(globalVarIGN.mergeFromDate.Date);
+                                        queryBuilder.SentDate.Before(globalVarIGN.mergeToDate.Date);
+
+                                        messageInfoCollection = folderInfo.GetContents(queryBuilder.GetQuery());
+
+                                        globalVarIGN.prgsMaxValue = messageInfoCollection.Count;
+
+                                        foreach (MessageInfo msgInfo in messageInfoCollection)
+                                        {
+                                            if (globalVarIGN.stopSplit)
+                                            {
+                                                break;
+                                            }
+
+                                            if (globalVarIGN.licenseType == "Demo" && !(mailCount < 50))
+                                            {
+                                                break;
+                                            }
+
+                                            while (globalVarIGN.pauseSplit)
+                                            {
+                                                System.Windows.Forms.Application.DoEvents();
+                                            }
+                                            try
+                                            {
+                                                //Extract the mapi message
+                                                mapiMessage = pstStorage.ExtractMessage(msgInfo);
+
+                                                if (folderInfo.DisplayName.Contains("Contact"))
+                                                {
+                                                    mapiContact = (MapiContact)mapiMessage.ToMapiMessageItem();
+                                                    newContact = (Contact)mapiContact;
+                                                    globalVarIGN.iewClient.CreateContact(newContact);
+                                                }
+                                                else if (folderInfo.DisplayName.Contains("Calendar"))
+                                                {
+                                                    mapiCalendar = (MapiCalendar)mapiMessage.ToMapiMessageItem();
+                                                    globalVarIGN.iewClient.CreateAppointment(mapiCalendar, newFolderInfo.Uri);
+                                                }
+                                                else if (folderInfo.DisplayName.Contains("Tasks"))
+                                                {
+                                                    mapiTask = (MapiTask)mapiMessage.ToMapiMessageItem();
+                                                    globalVarIGN.iewClient.CreateTask(newFolderInfo.Uri, mapiTask);
+                                                }
+                                                else
+                                                {
+                                                    if (globalVarIGN.removeDuplicates)
+                                                    {
+                                                        int messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                        messageIndex = listMessageSize.IndexOf(messageSize);
+                                                        if (messageIndex == -1)
+                                                        {
+                                                            listMessageSize.Add(messageSize);
+                                                            globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
+                                                        }
+                                                        else
+                                                        {
+                                                            globalVarIGN.duplicateItems++;
+                                                        }
+                                                    }
+                                                    else
+                                                    {
+                                                        globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
+                                                    }
+                                                }
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                            }
+                                            mailCount++;
+                                            globalVarIGN.itemcount = mailCount;
+                                            globalVarIGN.folderItem = newFolderInfo.TotalCount;
+                                            globalVarIGN.totalItem++;
+                                        }
+                                    }
+                                    catch
+                                    {
+
+                                    }
+                                }
+                            }
+
+                            // The folder's item count is added to the run total and logged once
+                            // per folder that matched the selection.
+                            itemsMerged = itemsMerged + globalVarIGN.itemcount;
+                            streamWriter.WriteLine("Item Merged :\t" + globalVarIGN.itemcount);
+                        }
+                    }
+                }
+
+                // Subfolders are visited even when the parent was not selected, so a selected
+                // folder deep in the tree is still reached.
+                if (folderInfo.HasSubFolders)
+                {
+                    FolderInfoCollection subFolders = folderInfo.GetSubFolders();
+                    MergePstFile(subFolders);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates one segment of an '/'-separated path under exFolderInfo and recurses into it
+        /// until the last segment, which becomes newFolderInfo. For "Inbox/Work/2020" called at
+        /// position 1 under Inbox, it creates Work, then 2020 under Work.
+        /// </summary>
+        public static void exchangeFolderCreation(string fullPath, int folderPos, ExchangeFolderInfo exFolderInfo)
+        {
+            string[] folderPath = fullPath.Split('/');
+
+            // Creation errors are ignored because an existing folder makes creation fail; the
+            // listing below still finds it by name.
+            try
+            {
+                // The type is picked from the whole path, so a folder under a path containing
+                // "Contact" is also created as a contact folder.
+                if (fullPath.Contains("Contact"))
+                {
+                    globalVarIGN.iewClient.CreateFolder(exFolderInfo.Uri, folderPath[folderPos], ExchangeFolderType.Contact);
+                }
+                else if (fullPath.Contains("Calendar"))
+                {
+                    globalVarIGN.iewClient.CreateFolder(exFolderInfo.Uri, folderPath[folderPos], ExchangeFolderType.Appointment);
+                }
+                else if (fullPath.Contains("Task"))
+                {
+                    globalVarIGN.iewClient.CreateFolder(exFolderInfo.Uri, folderPath[folderPos], ExchangeFolderType.Task);
+                }
+                else
+                {
+                    globalVarIGN.iewClient.CreateFolder(exFolderInfo.Uri, folderPath[folderPos]);
+                }
+            }
+            catch
+            {
+
+            }
+
+            ExchangeFolderInfoCollection subFolders = globalVarIGN.iewClient.ListSubFolders(exFolderInfo.Uri);
+
+            foreach (ExchangeFolderInfo subFolder in subFolders)
+            {
+                while (globalVarIGN.pauseSplit)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                if (subFolder.DisplayName == folderPath[folderPos])
+                {
+                    // When more segments follow, the function recurses into the found folder with
+                    // the next position; otherwise it stops searching.
+                    if (folderPath.Length > (folderPos + 1))
+                    {
+                        folderPos = folderPos + 1;
+                        exchangeFolderCreation(fullPath, folderPos, subFolder);
+                    }
+                    else
+                    {
+                        newFolderInfo = subFolder;
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Finds or creates the target folder for a source folder and leaves it in inboxFolder.
+        /// mergeFile drops the source root name so folders of all sources merge into the same tree;
+        /// joinFile prefixes the source file name so each source keeps its own top folder.
+        /// </summary>
+        public static void pstFolderCreation(FolderInfo myfolderinfo)
+        {
+            string path = null;
+
+            if (globalVarIGN.mergeFile)
+            {
+                path = myfolderinfo.RetrieveFullPath().Replace(rootFolderName + "\\", "");
+            }
+            else if (globalVarIGN.joinFile)
+            {
+                path = pstFileName + "\\" + myfolderinfo.RetrieveFullPath();
+            }
+
+            // A single segment is looked up or created directly under the target root.
+            if (!path.Contains("\\"))
+            {
+                // An existing folder is reused, and a new one is added only when the lookup
+                // returns null.
+                inboxFolder = newpstStorage.RootFolder.GetSubFolder(path, true);
+                if (inboxFolder == null)
+                {
+                    // The container class is chosen from the name so contact, calendar, task and
+                    // note folders open with the right item view.
+                    if (path.Contains("Contact"))
+                    {
+                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Contact");
+                    }
+                    else if (path.Contains("Calendar"))
+                    {
+                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Appointment");
+                    }
+                    else if (path.Contains("Task"))
+                    {
+                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Task");
+                    }
+                    else if (path.Contains("Notes"))
+                    {
+                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Notes");
+                    }
+                    else if (path.Contains("Journal"))
+                    {
+                        
+                    }
+                    else
+                    {
+                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path);
+                    }
+                }
+            }
+            else
+            {
+                // A nested path is walked one segment at a time, reusing existing folders and
+                // adding missing ones, with inboxFolder ending at the deepest segment.
+                string[] folderPath = path.Split('\\');
+
+                FolderInfo folderInfo = null;
+
+                foreach (string fPath in folderPath)
+                {
+                    while (globalVarIGN.pauseSplit)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+
+                    // The first segment is recognised by equal text, so it is looked up under the
+                    // target root; later segments are looked up under the folder reached so far.
+                    if (fPath == folderPath[0])
+                    {
+                        inboxFolder = newpstStorage.RootFolder.GetSubFolder(fPath, true);
+                        if (inboxFolder == null)
+                        {
+                            if (fPath.Contains("Contact"))
+                            {
+                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Contact");
+                            }
+                            else if (fPath.Contains("Calendar"))
+                            {
+                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Appointment");
+                            }
+                            else if (fPath.Contains("Task"))
+                            {
+                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Task");
+                            }
+                            else if (fPath.Contains("Notes"))
+                            {
+                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Notes");
+                            }
+                            else if (fPath.Contains("Journal"))
+                            {
+                                
+                            }
+                            else
+                            {
+                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        folderInfo = inboxFolder.GetSubFolder(fPath, true);
+                        if (folderInfo == null)
+                        {
+                            if (fPath.Contains("Contact"))
+                            {
+                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Contact");
+                            }
+                            else if (fPath.Contains("Calendar"))
+                            {
+                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Appointment");
+                            }
+                            else if (fPath.Contains("Task"))
+                            {
+                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Task");
+                            }
+                            else if (fPath.Contains("Notes"))
+                            {
+                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Notes");
+                            }
+                            else if (fPath.Contains("Journal"))
+                            {
+                                
+                            }
+                            else
+                            {
+                                inboxFolder = inboxFolder.AddSubFolder(fPath);
+                            }
+                        }
+                        else
+                        {
+                            inboxFolder = folderInfo;
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns true when the folder holds at least one item whose message size equals fileSize;
+        /// size is the only criterion.
+        /// </summary>
+        public static Boolean MessageExists(PersonalStorage personalStorage, FolderInfo folderInfo, int fileSize)
+        {
+            Boolean exist = false;
+            PersonalStorageQueryBuilder queryBuilder = new PersonalStorageQueryBuilder();
+            queryBuilder.MessageSize.Equals(fileSize);
+
+            MessageInfoCollection collection = folderInfo.GetContents(queryBuilder.GetQuery());
+            if (collection.Count == 0)
+            {
+                exist = false;
+            }
+            else
+            {
+                exist = true;
+            }
+
+            return exist;
+        }
+
+        /// <summary>
+        /// Same size-only check against an online folder, using the query to filter the listing of
+        /// the folder's messages.
+        /// </summary>
+        public static Boolean office365MessageExists(ExchangeFolderInfo folderInfo,int fileSize)
+        {
+            Boolean exist = false;
+            PersonalStorageQueryBuilder queryBuilder = new PersonalStorageQueryBuilder();
+            queryBuilder.MessageSize.Equals(fileSize);
+
+            ExchangeMessageInfoCollection collection = globalVarIGN.iewClient.ListMessages(folderInfo.Uri,queryBuilder.GetQuery());
+            if (collection.Count == 0)
+            {
+                exist = false;
+            }
+            else
+            {
+                exist = true;
+            }
+
+            return exist;
+        }
+    }
+}
