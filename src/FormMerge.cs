@@ -257,7 +257,8 @@ namespace CyteDex
         //--------------- Copying all folders of a file from the hidden tree -------------------
         public void PrintNodesRecursive1(TreeNode oParentNode)
         {
-            if (oParentNode.FullPath.Contains("/"))
+            // File nodes are roots; a file path may hold "/" itself.
+            if (oParentNode.Parent != null)
             {
                 nodeTag = oParentNode.Tag.ToString();
                 // The text before the last "/" is the parent node's key in fldrList. For example,

@@ -463,9 +463,9 @@ namespace CyteDex
         public void PrintNodesRecursive1(TreeNode oParentNode)
         {
             // Both trees use "/" as PathSeparator, and FullPath joins node texts. Only non-root
-            // nodes contain "/". Each copied node is keyed by its hidden-tree FullPath, so its
-            // child finds it by the parent's FullPath.
-            if (oParentNode.FullPath.Contains("/") == true)
+            // nodes are copied; a file path may hold "/" itself. Each copied node is keyed by its
+            // hidden-tree FullPath, so its child finds it by the parent's FullPath.
+            if (oParentNode.Parent != null)
             {
                 nodeTag = oParentNode.Tag.ToString();
                 string searchKey = oParentNode.FullPath.Substring(0, oParentNode.FullPath.LastIndexOf("/"));

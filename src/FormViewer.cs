@@ -181,7 +181,7 @@ namespace CyteDex
 
         public void addNodesRecursive(TreeNode oParentNode)
         {
-            if (oParentNode.FullPath.Contains("/"))
+            if (oParentNode.Parent != null)
             {
                 this.nodeTag = oParentNode.Tag.ToString();
                 string imow = oParentNode.FullPath.Substring(0, oParentNode.FullPath.LastIndexOf("/"));
@@ -676,7 +676,12 @@ namespace CyteDex
             {
                 this.selectedFolderInfo = null;
                 this.folderPath = this.fldrList.SelectedNode.Tag.ToString();
-                string fileName = fullPath.Substring(0, fullPath.IndexOf("/"));
+                TreeNode fileNode = this.fldrList.SelectedNode;
+                while (fileNode.Parent != null)
+                {
+                    fileNode = fileNode.Parent;
+                }
+                string fileName = fileNode.Text;
                 if (this.pstStorage != null)
                 {
                     this.pstStorage.Dispose();
@@ -2012,12 +2017,9 @@ namespace CyteDex
                 {
                     if (this.mynodeLists.Count > 0)
                     {
-                        foreach (TreeNode fnd in this.mynodeLists)
+                        // A node stays when any kept node lies below it.
+                        if (!this.mynodeLists.Exists(fnd => fnd.FullPath.Contains(trm.FullPath)))
                         {
-                            if (fnd.FullPath.Contains(trm.FullPath))
-                            {
-                                continue;
-                            }
                             tmpRemoveableNodeList.Add(trm);
                         }
                     }
@@ -2028,14 +2030,14 @@ namespace CyteDex
                 }
                 foreach (TreeNode tn in tmpRemoveableNodeList)
                 {
-                    this.fldrList.Nodes.Remove(tn);
+                    tn.Remove();
                 }
             }
             else
             {
                 foreach (TreeNode treeNode in this.removeableNodeList)
                 {
-                    this.fldrList.Nodes.Remove(treeNode);
+                    treeNode.Remove();
                 }
             }
         }

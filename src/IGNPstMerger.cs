@@ -54,10 +54,12 @@ namespace CyteDex
             Aspose.Email.License lic = new Aspose.Email.License();
             lic.SetLicense("Aspose.Email.lic");
 
-            // These counters and the pause flag are reset at the start of every run, so figures
-            // from a previous run do not carry over.
+            // These counters, the query and the pause flag are reset at the start of every run, so
+            // figures and conditions from a previous run do not carry over.
             globalVarIGN.totalItem = 0;
             globalVarIGN.duplicateItems = 0;
+            itemsMerged = 0;
+            queryBuilder = new PersonalStorageQueryBuilder();
             globalVarIGN.pauseSplit = false;
 
             if (globalVarIGN.mergeNewPst)
@@ -81,8 +83,8 @@ namespace CyteDex
             else if (globalVarIGN.mergeExisting)
             {
                 // When merging into an existing file, the log and save path are the folder that
-                // holds that file, everything before the last backslash.
-                logPath = globalVarIGN.outputPath.Substring(0, globalVarIGN.outputPath.LastIndexOf("\\"));
+                // holds that file.
+                logPath = Path.GetDirectoryName(globalVarIGN.outputPath);
                 newpstStorage = PersonalStorage.FromFile(globalVarIGN.outputPath);
                 savePath = logPath;
             }

@@ -42,6 +42,8 @@ namespace CyteDex
             lic.SetLicense("Aspose.Email.lic");
             globalVarIGN.totalItem = 0;
             globalVarIGN.pauseSplit = false;
+            // Every Since, Before and Equals adds a condition, so each run starts a new query.
+            queryBuilder = new PersonalStorageQueryBuilder();
             // The timestamp in the folder name gives each run its own output folder, so earlier
             // results are not overwritten.
             string outputFolder = globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");

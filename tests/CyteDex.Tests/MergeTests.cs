@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CyteDex.Tests
+{
+    public class MergeTests
+    {
+        readonly string folder = Helpers.NewFolder();
+        readonly DateTime today = DateTime.Now.Date;
+
+        public MergeTests()
+        {
+            Helpers.NewSession();
+            // The Office 365 runs write their log into a new folder on the desktop.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", folder);
+            File.WriteAllText(Path.Combine(folder, "accounts.txt"), "user@example.com secret\n");
+            Environment.SetEnvironmentVariable("EWS_STANDIN_DIR", folder);
+        }
+
+        void Sources()
+        {
+            globalVarIGN.pstFiles.Add(new Archive().Folder("Inbox").Folder("Inbox/Work").Folder("Contacts").Folder("Calendar")
+                .Mail("Inbox", "a1", today).Mail("Inbox/Work", "a2", today)
+                .Item("Contacts", "class: IPM.Contact\nsubject: Alice\nname: Alice Smith")
+                .Item("Calendar", "class: IPM.Appointment\nsubject: Meeting\nstart: 2026-01-05 10:00")
+                .Save(Path.Combine(folder, "a.pst")));
+            globalVarIGN.pstFiles.Add(new Archive("Outlook Data").Folder("Inbox").Folder("Sent Items")
+                .Mail("Inbox", "b1", today).Mail("Sent Items", "b2", today).Save(Path.Combine(folder, "b.pst")));
+        }
+
+        /// <summary>
+        /// Chooses in FormMerge as a user does and gives back the message Next shows, if any;
+        /// then sets the merge options as the main window does.
+        /// </summary>
+        string MergeForm(string mode, string destination, string mailId = "", string password = "", Action<TreeView> pick = null)
+        {
+            using (FormMerge form = new FormMerge())
+            {
+                form.Show();
+                Helpers.Find<CheckBox>(form, mode.StartsWith("rdbJoin") ? "chkbJoin" : "chkbMerge").Checked = true;
+                Helpers.Find<RadioButton>(form, mode).Checked = true;
+                Helpers.Find<RichTextBox>(form, "txtbDestPath").Text = destination;
+                Helpers.Find<RichTextBox>(form, "txtbMailId").Text = mailId;
+                Helpers.Find<RichTextBox>(form, "txtbPassword").Text = password;
+                pick?.Invoke(Helpers.Find<TreeView>(form, "fldrList"));
+                string message = Helpers.MessageOf(() => Helpers.Click(form, "btnNext"));
+                globalVarIGN.mergeMails = globalVarIGN.mergeContacts = globalVarIGN.mergeCalendars = globalVarIGN.meregeAllItems = true;
+                globalVarIGN.mergeByMonth = globalVarIGN.mergeByDate = false;
+                return message;
+            }
+        }
+
+        string Output(string name)
+        {
+            return Directory.GetFiles(folder, name, SearchOption.AllDirectories).Single();
+        }
+
+        [Fact]
+        public void MergeIntoANewPstPutsTheFoldersOfAllSourcesInOneTree()
+        {
+            Sources();
+            Assert.Null(MergeForm("rdbMergeNew", folder));
+            Helpers.Run(IGNPstMerger.readPstFile);
+
+            string merged = Output("OutlookMerger.pst");
+            Assert.StartsWith("Zentedor Splitter&Merger_", Path.GetFileName(Path.GetDirectoryName(merged)));
+            Assert.Equal("Inbox: a1, b1\nInbox/Work: a2\nContacts: Alice\nCalendar: Meeting\nSent Items: b2", Helpers.Describe(merged));
+            Assert.Contains("Total Items Merged :\t6", File.ReadAllText(Output("ZentedorPstMergerLog.txt")));
+        }
+
+        [Fact]
+        public void MergeIntoAnExistingPstSkipsWhatItAlreadyHolds()
+        {
+            globalVarIGN.pstFiles.Add(new Archive().Folder("Inbox").Mail("Inbox", "first", today).Mail("Inbox", "second mail", today)
+                .Save(Path.Combine(folder, "a.pst")));
+            string target = new Archive("Target").Folder("Inbox").Mail("Inbox", "first", today).Save(Path.Combine(folder, "target.pst"));
+            Assert.Null(MergeForm("rdbMergeExisting", target));
+            globalVarIGN.removeDuplicates = true;
+            Helpers.Run(IGNPstMerger.readPstFile);
+
+            Assert.Equal("Inbox: first, second mail", Helpers.Describe(target));
+            Assert.Equal(1, globalVarIGN.duplicateItems);
+            Assert.Contains("Duplicate Items :\t1", File.ReadAllText(Path.Combine(folder, "ZentedorPstMergerLog.txt")));
+        }
+
+        [Fact]
+        public void JoinIntoANewPstKeepsEachSourceUnderItsFileName()
+        {
+            Sources();
+            Assert.Null(MergeForm("rdbJoinNew", folder));
+            Helpers.Run(IGNPstMerger.readPstFile);
+
+            Assert.Equal("a: \na/Personal Folders: \na/Personal Folders/Inbox: a1\na/Personal Folders/Inbox/Work: a2\n" +
+                "a/Personal Folders/Contacts: Alice\na/Personal Folders/Calendar: Meeting\n" +
+                "b: \nb/Outlook Data: \nb/Outlook Data/Inbox: b1\nb/Outlook Data/Sent Items: b2", Helpers.Describe(Output("OutlookMerger.pst")));
+        }
+
+        [Fact]
+        public void JoinIntoAnExistingPstAddsTheSourceBesideItsFolders()
+        {
+            globalVarIGN.pstFiles.Add(new Archive().Folder("Inbox").Mail("Inbox", "a1", today).Save(Path.Combine(folder, "a.pst")));
+            string target = new Archive("Target").Folder("Inbox").Mail("Inbox", "own", today).Save(Path.Combine(folder, "target.pst"));
+            Assert.Null(MergeForm("rdbJoinExisting", target));
+            Helpers.Run(IGNPstMerger.readPstFile);
+
+            Assert.Equal("Inbox: own\na: \na/Personal Folders: \na/Personal Folders/Inbox: a1", Helpers.Describe(target));
+        }
+
+        [Fact]
+        public void MergeOptionsChooseTheKindsAndTheSentDates()
+        {
+            globalVarIGN.pstFiles.Add(new Archive().Folder("Inbox").Folder("Contacts").Folder("Calendar")
+                .Mail("Inbox", "recent", today.AddMonths(-1)).Mail("Inbox", "old", today.AddYears(-2))
+                .Item("Contacts", "class: IPM.Contact\nsubject: Alice\nsent: " + today.AddYears(-2).ToString("yyyy-MM-dd"))
+                .Save(Path.Combine(folder, "a.pst")));
+            string first = Path.Combine(folder, "first"), second = Path.Combine(folder, "second");
+            MergeForm("rdbMergeNew", first);
+            globalVarIGN.meregeAllItems = globalVarIGN.mergeContacts = false;
+            globalVarIGN.mergeByMonth = true;
+            globalVarIGN.mergeMonth = today.AddMonths(-3);
+            Helpers.Run(IGNPstMerger.readPstFile);
+            Assert.Equal("Inbox: recent\nCalendar: ", Helpers.Describe(Output("OutlookMerger.pst")));
+
+            // A second run in the same session: none of the first run's dates or counts remain.
+            MergeForm("rdbMergeNew", second);
+            globalVarIGN.meregeAllItems = false;
+            globalVarIGN.mergeByDate = true;
+            globalVarIGN.mergeFromDate = today.AddYears(-3);
+            globalVarIGN.mergeToDate = today.AddYears(-1);
+            Helpers.Run(IGNPstMerger.readPstFile);
+            string log = Directory.GetFiles(second, "ZentedorPstMergerLog.txt", SearchOption.AllDirectories).Single();
+            Assert.Equal("Inbox: old\nContacts: Alice\nCalendar: ", Helpers.Describe(Path.Combine(Path.GetDirectoryName(log), "OutlookMerger.pst")));
+            Assert.Contains("Total Items Merged :\t2", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void MergeIntoOffice365PutsTheFoldersAtTheMailboxRoot()
+        {
+            Sources();
+            Assert.Null(MergeForm("rdbMerge365", "", "User@example.com", "secret"));
+            Helpers.Run(IGNPstMerger.readPstFile);
+
+            Assert.Equal("Inbox: a1, b1\nInbox/Work: a2\nContacts: Alice\nCalendar: Meeting\nSent Items: b2",
+                Helpers.Describe(Path.Combine(folder, "user@example.com.pst")));
+        }
+
+        [Fact]
+        public void JoinIntoOffice365KeepsEachSourceUnderItsFileName()
+        {
+            Sources();
+            Assert.Null(MergeForm("rdbJoin365", "", "user@example.com", "secret"));
+            Helpers.Run(IGNPstMerger.readPstFile);
+
+            // Contacts go to the mailbox's own Contacts folder, which takes no folder argument.
+            Assert.Equal("a: \na/Personal Folders: \na/Personal Folders/Inbox: a1\na/Personal Folders/Inbox/Work: a2\n" +
+                "a/Personal Folders/Contacts: \na/Personal Folders/Calendar: Meeting\nContacts: Alice\n" +
+                "b: \nb/Outlook Data: \nb/Outlook Data/Inbox: b1\nb/Outlook Data/Sent Items: b2",
+                Helpers.Describe(Path.Combine(folder, "user@example.com.pst")));
+        }
+
+        [Fact]
+        public void MergeFormRefusesMissingOrWrongChoices()
+        {
+            Sources();
+            Assert.Equal("Please select the destination path !", MergeForm("rdbMergeNew", ""));
+            Assert.Equal("Please select the destination path !", MergeForm("rdbJoinExisting", ""));
+            Assert.Equal("Please enter the mail id !", MergeForm("rdbMerge365", ""));
+            Assert.Equal("Please enter the Password !", MergeForm("rdbMerge365", "", "user@example.com"));
+            Assert.Equal("Invalid User id or Password...", MergeForm("rdbMerge365", "", "user@example.com", "wrong"));
+            Assert.Equal("Invalid User id or Password...", MergeForm("rdbJoin365", "", "nobody@example.com", "secret"));
+            Environment.SetEnvironmentVariable("EWS_STANDIN_DIR", null);
+            Assert.Equal("Invalid User id or Password...", MergeForm("rdbMerge365", "", "user@example.com", "secret"));
+            Assert.Null(globalVarIGN.iewClient);
+            Assert.Equal("Please select some folder !", MergeForm("rdbMergeNew", folder, pick: tree =>
+            {
+                foreach (TreeNode file in tree.Nodes)
+                {
+                    file.Checked = false;
+                    FormMerge.CheckallChildNodes(file, false);
+                }
+            }));
+        }
+    }
+}

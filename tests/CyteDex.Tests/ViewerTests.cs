@@ -1,0 +1,158 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CyteDex.Tests
+{
+    public class ViewerTests : IDisposable
+    {
+        readonly FormViewer viewer = new FormViewer();
+        readonly TreeView tree;
+
+        public ViewerTests()
+        {
+            Helpers.NewSession();
+            // The sample archive that stubs/ ships, under a Linux path.
+            globalVarIGN.pstFiles.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.pst"));
+            viewer.Show();
+            tree = Helpers.Find<TreeView>(viewer, "fldrList");
+        }
+
+        public void Dispose()
+        {
+            viewer.Dispose();
+        }
+
+        string Tree()
+        {
+            return string.Join(" | ", tree.Nodes.Cast<TreeNode>().Select(file => string.Join(", ", Nodes(file).Skip(1).Select(n => n.Text))));
+        }
+
+        static TreeNode[] Nodes(TreeNode node)
+        {
+            return new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Nodes)).ToArray();
+        }
+
+        DataGridView Open(string folderText)
+        {
+            tree.SelectedNode = Nodes(tree.Nodes[0]).Single(n => n.Text == folderText);
+            return Helpers.Find<DataGridView>(viewer, "dgvMailDetails");
+        }
+
+        // What a click on a row of the grid does.
+        void ClickRow(DataGridView grid, int row)
+        {
+            grid.ClearSelection();
+            grid.Rows[row].Selected = true;
+            typeof(FormViewer).GetMethod("dgvMailDetails_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(viewer, new object[] { grid, new DataGridViewCellMouseEventArgs(2, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+        }
+
+        string Text(string name)
+        {
+            return Helpers.Find<Control>(viewer, name).Text;
+        }
+
+        [Fact]
+        public void TreeShowsTheFoldersWithTheirCountsAndTheButtonsFilterIt()
+        {
+            // A second file, so the filters have to keep the kept kind of folders of both.
+            string copy = Path.Combine(Helpers.NewFolder(), "copy.pst");
+            File.Copy(globalVarIGN.pstFiles[0], copy);
+            globalVarIGN.pstFiles.Add(copy);
+            viewer.fileAdding();
+            string all = "Personal Folders, Calendar (2), Contacts (2), Inbox (3), Projects (2), Sent Items (2)";
+            Helpers.Click(viewer, "btnFolderlist");
+            Assert.Equal(all + " | " + all, Tree());
+            Helpers.Click(viewer, "btnMail");
+            Assert.Equal("Personal Folders, Inbox (3), Projects (2), Sent Items (2) | Personal Folders, Inbox (3), Projects (2), Sent Items (2)", Tree());
+            Helpers.Click(viewer, "btnContact");
+            Assert.Equal("Personal Folders, Contacts (2) | Personal Folders, Contacts (2)", Tree());
+            Helpers.Click(viewer, "btnCalendar");
+            Assert.Equal("Personal Folders, Calendar (2) | Personal Folders, Calendar (2)", Tree());
+        }
+
+        [Fact]
+        public void MailFolderListsItsItemsAndAClickShowsOne()
+        {
+            DataGridView grid = Open("Inbox (3)");
+            Assert.Equal("3 Items Found", Text("lblMailFound"));
+            Assert.Equal(new object[] { "alice@example.com", "bob@example.com", "Quarterly report", new DateTime(2026, 11, 20, 9, 15, 0), new DateTime(2026, 11, 20, 9, 16, 0), "0" },
+                grid.Rows[0].Cells.Cast<DataGridViewCell>().Skip(2).Select(c => c.Value).ToArray());
+            Assert.NotNull(grid.Rows[0].Cells[1].Value);
+            Assert.Null(grid.Rows[1].Cells[1].Value);
+
+            ClickRow(grid, 0);
+            Assert.Equal("Quarterly report", Text("lblSub"));
+            Assert.Equal("bob@example.com", Text("lbToName"));
+            Assert.Equal("report-q3.pdf, figures.xlsx", Text("lblAttchName"));
+        }
+
+        [Fact]
+        public void ContactsFolderListsContactsAndAClickShowsTheDetails()
+        {
+            DataGridView grid = Open("Contacts (2)");
+            Assert.Equal(new object[] { "Alice Smith", "Carol Jones" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
+
+            ClickRow(grid, 0);
+            Assert.Equal("Alice Smith", Text("txtbName"));
+            Assert.Equal("Ali", Text("txtbNckName"));
+            Assert.Equal("+44 20 7946 0001", Text("txtbContact"));
+            Assert.Equal("1 High Street, London", Text("txtbAddr"));
+            Helpers.Find<ComboBox>(viewer, "cmbContact").SelectedItem = "Mobile Phone";
+            Assert.Equal("+44 7700 900001", Text("txtbContact"));
+            Helpers.Find<ComboBox>(viewer, "cmbAddrs").SelectedItem = "Business";
+            Assert.Equal("10 Market Square, London", Text("txtbAddr"));
+        }
+
+        [Fact]
+        public void CalendarFolderListsAppointmentsAndAClickShowsOne()
+        {
+            DataGridView grid = Open("Calendar (2)");
+            Assert.Equal(new object[] { "Project kick-off", "Meeting room 2" }, new[] { grid.Rows[0].Cells[2].Value, grid.Rows[0].Cells[3].Value });
+
+            ClickRow(grid, 1);
+            Assert.Equal("Dentist", Text("lblCalSub"));
+            Assert.Equal("High Street Dental", Text("lblLoc"));
+            Assert.Equal(new DateTime(2026, 12, 18).ToString().Split(' ')[0], Text("txtbStrtDt"));
+        }
+
+        [Fact]
+        public void StopEndsTheLoadingOfALongFolderAndCloseHidesTheViewer()
+        {
+            string path = Path.Combine(Helpers.NewFolder(), "long.pst");
+            Archive archive = new Archive().Folder("Inbox");
+            for (int i = 0; i < 300; i++)
+            {
+                archive.Mail("Inbox", "m" + i, DateTime.Now);
+            }
+            globalVarIGN.pstFiles.Add(archive.Save(path));
+            viewer.fileAdding();
+            Helpers.Click(viewer, "btnFolderlist");
+
+            Timer stop = new Timer { Interval = 1 };
+            stop.Tick += (sender, e) => { stop.Stop(); Helpers.Click(viewer, "btnStop"); };
+            stop.Start();
+            Assert.InRange(Open("Inbox (300)").Rows.Count, 1, 299);
+
+            Helpers.Click(viewer, "btnCancel");
+            Assert.False(viewer.Visible);
+        }
+
+        [Fact]
+        public void AFileThatIsNoArchiveIsReportedCorrupted()
+        {
+            string path = Path.Combine(Helpers.NewFolder(), "notes.pst");
+            File.WriteAllText(path, "not an archive\n");
+            globalVarIGN.pstFiles.Clear();
+            globalVarIGN.pstFiles.Add(path);
+            using (FormViewer other = new FormViewer())
+            {
+                Assert.Equal("The file appears to be corrupted.", Helpers.MessageOf(other.Show));
+            }
+        }
+    }
+}
