@@ -38,7 +38,7 @@ namespace CyteDex.Tests
 
         DataGridView Open(string folderText)
         {
-            tree.SelectedNode = Nodes(tree.Nodes[0]).Single(n => n.Text == folderText);
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(Nodes).Single(n => n.Text == folderText);
             return Helpers.Find<DataGridView>(viewer, "dgvMailDetails");
         }
 
