@@ -62,11 +62,7 @@ namespace CyteDex
         {
             // FormSplit sets splitFile only when its Next accepts the choices.
             globalVarIGN.splitFile = false;
-            using (FormSplit formSplit = new FormSplit())
-            {
-                formSplit.ShowDialog(this);
-            }
-            fileListing();
+            showForm(new FormSplit());
             if (globalVarIGN.splitFile)
             {
                 runTask(IGNPstSpliter.readPstFile);
@@ -82,11 +78,7 @@ namespace CyteDex
             }
             // FormMerge's Next fills selectedFolders with the file and its folders when it accepts.
             globalVarIGN.selectedFolders.Clear();
-            using (FormMerge formMerge = new FormMerge())
-            {
-                formMerge.ShowDialog(this);
-            }
-            fileListing();
+            showForm(new FormMerge());
             if (globalVarIGN.selectedFolders.Count > 1)
             {
                 globalVarIGN.mergeMails = chkbMails.Checked;
@@ -106,10 +98,21 @@ namespace CyteDex
 
         private void btnView_Click(object sender, EventArgs e)
         {
-            using (FormViewer formViewer = new FormViewer())
+            showForm(new FormViewer());
+        }
+
+        /// <summary>
+        /// Shows a form as a dialog until it hides itself, then lists pstFiles again.
+        /// </summary>
+        private void showForm(Form form)
+        {
+            using (form)
             {
-                formViewer.ShowDialog(this);
+                form.ShowDialog(this);
             }
+            // Under Mono a dialog that hides itself leaves its owner disabled.
+            Enabled = true;
+            fileListing();
         }
 
         public void runTask(ThreadStart task)
