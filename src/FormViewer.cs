@@ -1482,6 +1482,7 @@ namespace CyteDex
             this.lblLoc.Name = "lblLoc";
             this.lblLoc.Size = new Size(0, 0x12);
             this.lblLoc.TabIndex = 70;
+            this.lblLoc.Text = " ";
             this.lblCalSub.AutoSize = true;
             this.lblCalSub.BackColor = Color.Transparent;
             this.lblCalSub.Font = new Font("Sitka Small", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1489,6 +1490,7 @@ namespace CyteDex
             this.lblCalSub.Name = "lblCalSub";
             this.lblCalSub.Size = new Size(0, 0x12);
             this.lblCalSub.TabIndex = 0x45;
+            this.lblCalSub.Text = " ";
             this.lblPath.AutoSize = true;
             this.lblPath.BackColor = Color.Transparent;
             this.lblPath.Font = new Font("Sitka Small", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1496,6 +1498,7 @@ namespace CyteDex
             this.lblPath.Name = "lblPath";
             this.lblPath.Size = new Size(0, 0x12);
             this.lblPath.TabIndex = 0x44;
+            this.lblPath.Text = " ";
             this.lblCalAttch.AutoSize = true;
             this.lblCalAttch.BackColor = Color.Transparent;
             this.lblCalAttch.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1503,6 +1506,7 @@ namespace CyteDex
             this.lblCalAttch.Name = "lblCalAttch";
             this.lblCalAttch.Size = new Size(0, 15);
             this.lblCalAttch.TabIndex = 0x43;
+            this.lblCalAttch.Text = " ";
             this.lblRecu.AutoSize = true;
             this.lblRecu.BackColor = Color.Transparent;
             this.lblRecu.Font = new Font("Sitka Small", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1510,6 +1514,7 @@ namespace CyteDex
             this.lblRecu.Name = "lblRecu";
             this.lblRecu.Size = new Size(0, 0x12);
             this.lblRecu.TabIndex = 0x42;
+            this.lblRecu.Text = " ";
             this.label28.AutoSize = true;
             this.label28.BackColor = Color.Transparent;
             this.label28.Font = new Font("Sitka Small", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);

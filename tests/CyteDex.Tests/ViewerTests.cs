@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,6 +57,43 @@ namespace CyteDex.Tests
             return Helpers.Find<Control>(viewer, name).Text;
         }
 
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11.so.6")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        [DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
+
+        static IntPtr[] Children(IntPtr display, IntPtr window, out IntPtr parent)
+        {
+            IntPtr root, children;
+            int count;
+            XQueryTree(display, window, out root, out parent, out children, out count);
+            return Enumerable.Range(0, count).Select(i => Marshal.ReadIntPtr(children, i * IntPtr.Size)).ToArray();
+        }
+
+        // Under Mono each control is an X window, and X draws the one stacked higher over the other:
+        // the names of a panel's controls in the order X stacks them, top first.
+        static string[] Stacking(Control panel)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), parent;
+            IntPtr[] bottomFirst = Children(display, panel.Handle, out parent);
+            string[] names = panel.Controls.Cast<Control>().OrderByDescending(control =>
+            {
+                IntPtr window = control.Handle;
+                while (!bottomFirst.Contains(window))
+                {
+                    Children(display, window, out parent);
+                    window = parent;
+                }
+                return Array.IndexOf(bottomFirst, window);
+            }).Select(control => control.Name).ToArray();
+            XCloseDisplay(display);
+            return names;
+        }
+
         [Fact]
         public void TreeShowsTheFoldersWithTheirCountsAndTheButtonsFilterIt()
         {
@@ -89,6 +127,14 @@ namespace CyteDex.Tests
             Assert.Equal("Quarterly report", Text("lblSub"));
             Assert.Equal("bob@example.com", Text("lbToName"));
             Assert.Equal("report-q3.pdf, figures.xlsx", Text("lblAttchName"));
+        }
+
+        [Fact]
+        public void TheMailPanelStandsAboveTheCalendarLabelsAsTheDesignerOrdersThem()
+        {
+            Control calendar = Helpers.Find<Control>(viewer, "pnlCalendar");
+            Application.DoEvents();
+            Assert.Equal(calendar.Controls.Cast<Control>().Select(control => control.Name), Stacking(calendar));
         }
 
         [Fact]
