@@ -179,9 +179,8 @@ namespace CyteDex.Tests
             viewer.fileAdding();
             Helpers.Click(viewer, "btnFolderlist");
 
-            Timer stop = new Timer { Interval = 1 };
-            stop.Tick += (sender, e) => { stop.Stop(); Helpers.Click(viewer, "btnStop"); };
-            stop.Start();
+            // Stop is clicked as soon as the first mail shows, whatever the machine's speed.
+            Helpers.Find<DataGridView>(viewer, "dgvMailDetails").RowsAdded += (sender, e) => Helpers.Click(viewer, "btnStop");
             Assert.InRange(Open("Inbox (300)").Rows.Count, 1, 299);
 
             Helpers.Click(viewer, "btnCancel");
