@@ -669,6 +669,8 @@ namespace CyteDex
 
         private void fldrList_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // Under Mono the tree selects on mouse-down and would keep the mouse while the folder loads.
+            this.fldrList.Capture = false;
             new Aspose.Email.License().SetLicense("Aspose.Email.lic");
             string fullPath = this.fldrList.SelectedNode.FullPath;
             this.dgvMailDetails.Rows.Clear();

@@ -179,9 +179,17 @@ namespace CyteDex.Tests
             viewer.fileAdding();
             Helpers.Click(viewer, "btnFolderlist");
 
-            // Stop is clicked as soon as the first mail shows, whatever the machine's speed.
-            Helpers.Find<DataGridView>(viewer, "dgvMailDetails").RowsAdded += (sender, e) => Helpers.Click(viewer, "btnStop");
+            // Stop is clicked as soon as the first mail shows, whatever the machine's speed,
+            // and with the tree holding the mouse, as a mouse press leaves it under Mono.
+            bool treeHeldMouse = false;
+            tree.Capture = true;
+            Helpers.Find<DataGridView>(viewer, "dgvMailDetails").RowsAdded += (sender, e) =>
+            {
+                treeHeldMouse |= tree.Capture;
+                Helpers.Click(viewer, "btnStop");
+            };
             Assert.InRange(Open("Inbox (300)").Rows.Count, 1, 299);
+            Assert.False(treeHeldMouse);
 
             Helpers.Click(viewer, "btnCancel");
             Assert.False(viewer.Visible);
