@@ -74,11 +74,12 @@ namespace CyteDex
                 foreach (var fileNames in Distinct)
                 {
                     Application.DoEvents();
+                    PersonalStorage opiPersonalStorage = null;
                     try
                     {
 
                         Aspose.Email.License lic2; lic2 = new Aspose.Email.License(); lic2.SetLicense("Aspose.Email.lic");
-                        PersonalStorage opiPersonalStorage = PersonalStorage.FromFile(fileNames);
+                        opiPersonalStorage = PersonalStorage.FromFile(fileNames);
                         // The file node uses the file name as both key and text. Its children are
                         // found later by searching for that key.
                         treeNode = hideTree.Nodes.Add(fileNames, fileNames, 25, 25);
@@ -102,8 +103,13 @@ namespace CyteDex
                     }
                     catch (Exception ex)
                     {
-                        // Exceptions are matched by message text, so only these three messages
-                        // show a dialog. Any other failure skips the file without notice.
+                        // The file is closed and its half-built node taken out, so none of it is
+                        // merged. Two known messages get their own text; any other is shown as it is.
+                        if (opiPersonalStorage != null)
+                        {
+                            opiPersonalStorage.Dispose();
+                        }
+                        hideTree.Nodes.RemoveByKey(fileNames);
                         if (ex.Message == "Unable to read beyond the end of the stream.")
                         {
                             long counter1 = 0;
@@ -119,7 +125,7 @@ namespace CyteDex
                         {
                             MessageBox.Show("The file you added is being used by" + Environment.NewLine + "other application or in other location.", "Zentedor PST Spliter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        else if (ex.Message == "The file appears to be corrupted.")
+                        else
                         {
                             MessageBox.Show(ex.Message);
                         }
@@ -278,7 +284,8 @@ namespace CyteDex
         {
             TreeNode[] treeNodes = fldrList.Nodes.Find(searchKey, true);
 
-            if (!treeNodes[0].Nodes.ContainsKey(srchValue))
+            // A folder whose name holds "/" has no parent key here and is left out.
+            if (treeNodes.Length != 0 && !treeNodes[0].Nodes.ContainsKey(srchValue))
             {
                 // A tag such as "/Top/Inbox^12" produces the node text "Inbox (12)" and the stored
                 // tag "/Top/Inbox". The count is therefore shown to the user but never kept in
@@ -308,8 +315,9 @@ namespace CyteDex
             {
                 rdbMergeNew.Enabled = true;
                 // Checking rdbMergeNew runs its handler, so the destination panel shows and the
-                // path is cleared.
+                // path is cleared. It is run again for when rdbMergeNew was checked already.
                 rdbMergeNew.Checked = true;
+                rdbMergeNew_CheckedChanged(sender, e);
                 rdbMergeExisting.Enabled = true;
                 rdbMerge365.Enabled = true;
                 chkbJoin.Checked = false;
@@ -328,6 +336,7 @@ namespace CyteDex
             {
                 rdbJoinNew.Enabled = true;
                 rdbJoinNew.Checked = true;
+                rdbJoinNew_CheckedChanged(sender, e);
                 rdbJoinExisting.Enabled = true;
                 rdbJoin365.Enabled = true;
                 chkbMerge.Checked = false;
@@ -418,6 +427,7 @@ namespace CyteDex
                 {
                     txtbDestPath.Text = fbd.SelectedPath;
                 }
+                fbd.Dispose();
             }
             else if ((chkbMerge.Checked == true && rdbMergeExisting.Checked == true) || (chkbJoin.Checked == true && rdbJoinExisting.Checked == true))
             {
@@ -429,6 +439,7 @@ namespace CyteDex
                 {
                     txtbDestPath.Text = ofd.FileName;
                 }
+                ofd.Dispose();
             }
         }
 
@@ -443,6 +454,11 @@ namespace CyteDex
             {
                 globalVarIGN.mergeFile = false;
                 globalVarIGN.joinFile = true;
+            }
+            else
+            {
+                MessageBox.Show("Please select merge or join !", "Zentedor PST splitter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             // The mergeNewPst, mergeExisting and merge365 flags are also used for join mode, and
             // mergeFile or joinFile tells the two apart.
@@ -530,7 +546,8 @@ namespace CyteDex
             }
             #region folder Adding
             // Both lists are rebuilt only from the checked nodes. pstFiles then holds only the
-            // checked files, not every file that was loaded.
+            // checked files, not every file that was loaded; it is given back when nothing is selected.
+            List<string> loadedFiles = new List<string>(globalVarIGN.pstFiles);
             globalVarIGN.selectedFolders.Clear();
             globalVarIGN.pstFiles.Clear();
             for (int i = 0; i <= fldrList.Nodes.Count - 1; i++)
@@ -543,6 +560,7 @@ namespace CyteDex
             // one folder.
             if (globalVarIGN.selectedFolders.Count <= 1)
             {
+                globalVarIGN.pstFiles = loadedFiles;
                 MessageBox.Show("Please select some folder !", "Zentedor PST Splitter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
@@ -625,9 +643,8 @@ namespace CyteDex
                     {
                         globalVarIGN.selectedFolders.Add(oParentNode.Tag.ToString());
                     }
-                    // The extension test is case-sensitive, so a tag ending in ".PST" is not added
-                    // to pstFiles.
-                    if (Path.GetExtension(oParentNode.Tag.ToString()) == ".pst")
+                    // The extension test ignores case, so a tag ending in ".PST" is added too.
+                    if (Path.GetExtension(oParentNode.Tag.ToString()).ToLower() == ".pst")
                     {
                         globalVarIGN.pstFiles.Add(oParentNode.Tag.ToString());
                     }

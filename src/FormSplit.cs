@@ -71,6 +71,11 @@ namespace CyteDex
                         // Mar 14:30 becomes 11 Mar 14:30.
                         globalVarIGN.splitToDate = globalVarIGN.splitToDate.AddDays(1);
                     }
+                    else
+                    {
+                        MessageBox.Show("Please select the date range !", "Zentedor PST Splitter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                 }
                 else if (rdbSize.Checked == true)
                 {
@@ -102,7 +107,8 @@ namespace CyteDex
                 {
                     globalVarIGN.splitByFolder = true;
                     // Both lists are rebuilt from the checked nodes. pstFiles then holds only the
-                    // file roots that are still ticked.
+                    // file roots that are still ticked; it is given back when nothing is selected.
+                    List<string> loadedFiles = new List<string>(globalVarIGN.pstFiles);
                     globalVarIGN.selectedFolders.Clear();
                     globalVarIGN.pstFiles.Clear();
 
@@ -119,6 +125,7 @@ namespace CyteDex
                     }
                     else
                     {
+                        globalVarIGN.pstFiles = loadedFiles;
                         MessageBox.Show("Please select some folder !", "Zentedor PST Splitter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
@@ -216,6 +223,7 @@ namespace CyteDex
                 txtbDestPath.Text = FBR.SelectedPath;
                 globalVarIGN.outputPath = txtbDestPath.Text;
             }
+            FBR.Dispose();
         }
         private void rdbMonth_CheckedChanged(object sender, EventArgs e)
         {
@@ -250,9 +258,10 @@ namespace CyteDex
                 if (oParentNode.Tag.ToString() != "/IPMRoot")
                 {
                     globalVarIGN.selectedFolders.Add(oParentNode.Tag.ToString());
-                    // Only file root nodes carry a tag ending in .pst, because folderAdding tags
-                    // them with the file path. This is how files are told apart from folders.
-                    if (Path.GetExtension(oParentNode.Tag.ToString()) == ".pst")
+                    // Only file root nodes carry a tag ending in .pst, in any case, because
+                    // folderAdding tags them with the file path. This is how files are told apart
+                    // from folders.
+                    if (Path.GetExtension(oParentNode.Tag.ToString()).ToLower() == ".pst")
                     {
                         globalVarIGN.pstFiles.Add(oParentNode.Tag.ToString());
                     }
@@ -290,12 +299,13 @@ namespace CyteDex
                 foreach (string path in fileAdd)
                 {
                     Application.DoEvents();
+                    Aspose.Email.Storage.Pst.PersonalStorage p = null;
                     try
                     {
                         Aspose.Email.License license = new Aspose.Email.License();
                         license.SetLicense("Aspose.Email.lic");
 
-                        Aspose.Email.Storage.Pst.PersonalStorage p = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(path);
+                        p = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(path);
                         // In hideTree each node's key is the full backslash path it was built
                         // from: the file path, then "\", then folder names. SearchAndAdd finds
                         // parents by that key.
@@ -319,9 +329,12 @@ namespace CyteDex
                     }
                     catch (Exception Exp)
                     {
-                        // Failures are sorted by their message text. A failure whose message
-                        // matches none of these skips the file without showing anything, and the
-                        // loop goes on to the next path.
+                        // The file is closed and its half-built node taken out. Failures are sorted
+                        // by their message text; any other message is shown as it is, and the loop
+                        // goes on to the next path.
+                        if (p != null)
+                            p.Dispose();
+                        hideTree.Nodes.RemoveByKey(path);
                         if (Exp.Message == "Unable to read beyond the end of the stream.")
                         {
                             long i = new long();
@@ -337,7 +350,7 @@ namespace CyteDex
                         {
                             MessageBox.Show("The file you added is being used by" + Environment.NewLine + "other application or in other location.", "Zentedor PST Spliter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        else if (Exp.Message == "The file appears to be corrupted.")
+                        else
                         {
                             MessageBox.Show(Exp.Message);
                         }

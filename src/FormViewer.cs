@@ -2,6 +2,7 @@ namespace CyteDex
 {
     using Aspose.Email.Mapi;
     using Aspose.Email.Storage.Pst;
+    using Ganss.Xss;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -140,6 +141,8 @@ namespace CyteDex
         private MapiCalendar mapiCalendar = null;
         private FolderInfoCollection folderInfoCollection = null;
         private List<MapiMessage> listMapimessage = new List<MapiMessage> { null };
+        // Mail bodies come from their senders: scripts and active content are taken out before they show.
+        private HtmlSanitizer htmlSanitizer = new HtmlSanitizer { AllowedTags = { "style" } };
         private IContainer components = null;
         private long fileSize;
         private int msgCount;
@@ -464,9 +467,9 @@ namespace CyteDex
             string endDt = this.mapiCalendar.EndDate.ToString();
             this.txtbEndDt.Text = endDt.Substring(0, endDt.IndexOf(" "));
             this.txtbEndTm.Text = endDt.Substring(endDt.IndexOf(" ") + 1);
-            this.lblRecu.Text = this.mapiCalendar.Recurrence.ClipStart.Date.ToString();
+            this.lblRecu.Text = (this.mapiCalendar.Recurrence == null) ? "" : this.mapiCalendar.Recurrence.ClipStart.Date.ToString();
             this.lblCalAttch.Text = AttchName;
-            this.webBrowser2.DocumentText = this.mapiCalendar.BodyHtml;
+            this.webBrowser2.DocumentText = this.htmlSanitizer.SanitizeDocument(this.mapiCalendar.BodyHtml);
             Application.DoEvents();
         }
 
@@ -499,7 +502,7 @@ namespace CyteDex
             this.busAddr = this.mapiContact.PhysicalAddresses.WorkAddress.Address;
             this.othAddr = this.mapiContact.PhysicalAddresses.OtherAddress.Address;
             this.rctbMail.Text = this.mapiContact.ElectronicAddresses.Email1.EmailAddress;
-            string note = this.mapiContact.PersonalInfo.Notes;
+            string note = this.mapiContact.PersonalInfo.Notes ?? "";
             if (note.Contains("fs20"))
             {
                 note = note.Substring(note.IndexOf("fs20 ") + 5);
@@ -515,7 +518,7 @@ namespace CyteDex
         public void displayMessage(int selectedIndex)
         {
             this.mapiMessage = this.listMapimessage[selectedIndex];
-            this.myBrowser.DocumentText = this.mapiMessage.BodyHtml;
+            this.myBrowser.DocumentText = this.htmlSanitizer.SanitizeDocument(this.mapiMessage.BodyHtml);
             this.attachCollection = this.mapiMessage.Attachments;
             this.attchName = null;
             if (this.attachCollection.Count != 0)
@@ -559,7 +562,7 @@ namespace CyteDex
 
         private void dgvMailDetails_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (this.fldrList.Nodes.Count != 0)
+            if ((this.fldrList.Nodes.Count != 0) && (this.fldrList.SelectedNode != null))
             {
                 if (this.fldrList.SelectedNode.FullPath != "")
                 {
@@ -570,7 +573,8 @@ namespace CyteDex
                         {
                             if (this.dgvMailDetails.Rows[i].Selected)
                             {
-                                int num3 = i;
+                                // A row keeps the index of its item, so a sorted grid still shows the clicked one.
+                                int num3 = (int) this.dgvMailDetails.Rows[i].Tag;
                                 if (this.fldrList.SelectedNode.ImageIndex == 9)
                                 {
                                     this.displayCalendar(num3);
@@ -625,10 +629,11 @@ namespace CyteDex
                 foreach (string ofile in fileAdd)
                 {
                     Application.DoEvents();
+                    PersonalStorage pstStorage = null;
                     try
                     {
                         new Aspose.Email.License().SetLicense("Aspose.Email.lic");
-                        PersonalStorage pstStorage = PersonalStorage.FromFile(ofile);
+                        pstStorage = PersonalStorage.FromFile(ofile);
                         oRootTreeNode = this.hideTree.Nodes.Add(ofile, ofile, 0x19, 0x19);
                         oRootTreeNode.Checked = true;
                         Application.DoEvents();
@@ -645,6 +650,10 @@ namespace CyteDex
                     }
                     catch (Exception ex)
                     {
+                        if (pstStorage != null)
+                        {
+                            pstStorage.Dispose();
+                        }
                         if (ex.Message == "Unable to read beyond the end of the stream.")
                         {
                             for (long i = 0L; i <= 0x4c4b3fL; i += 1L)
@@ -658,7 +667,7 @@ namespace CyteDex
                         {
                             MessageBox.Show("The file you added is being used by" + Environment.NewLine + "other application or in other location.", "Zentedor PST Spliter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        else if (ex.Message == "The file appears to be corrupted.")
+                        else
                         {
                             MessageBox.Show(ex.Message);
                         }
@@ -1893,6 +1902,7 @@ namespace CyteDex
                         {
                             this.dgvMailDetails.Rows.Add(new object[] { this.imageList1.Images[9], null, this.mapiCalendar.Subject, this.mapiCalendar.Location, this.mapiCalendar.StartDate, this.mapiCalendar.EndDate, this.mapiCalendar.Categories });
                         }
+                        this.dgvMailDetails.Rows[this.dgvMailDetails.Rows.Count - 1].Tag = this.listMapimessage.Count - 1;
                     }
                     catch
                     {
@@ -1937,6 +1947,7 @@ namespace CyteDex
                         {
                             this.dgvMailDetails.Rows.Add(new object[] { this.imageList1.Images[0x13], null, this.mapiContact.NameInfo.DisplayName, this.mapiContact.Companies, this.mapiContact.NameInfo.FileUnder, this.mapiContact.Telephones.BusinessTelephoneNumber, this.mapiContact.Telephones.HomeTelephoneNumber, this.mapiContact.Telephones.MobileTelephoneNumber });
                         }
+                        this.dgvMailDetails.Rows[this.dgvMailDetails.Rows.Count - 1].Tag = this.listMapimessage.Count - 1;
                     }
                     catch
                     {
@@ -1993,6 +2004,7 @@ namespace CyteDex
                         {
                             this.dgvMailDetails.Rows.Add(new object[] { this.imageList1.Images[20], null, mapMessage.SenderEmailAddress, mapMessage.DisplayTo, mapMessage.Subject, mapMessage.ClientSubmitTime, mapMessage.DeliveryTime, this.fileSize.ToString() });
                         }
+                        this.dgvMailDetails.Rows[this.dgvMailDetails.Rows.Count - 1].Tag = this.listMapimessage.Count - 1;
                     }
                     catch
                     {
@@ -2157,7 +2169,7 @@ namespace CyteDex
         public void SearchAndAdd1(string searchKey, string srchValue, string txtValue, int imgValue, int imageindex)
         {
             TreeNode[] parentnode = this.fldrList.Nodes.Find(searchKey, true);
-            if (!parentnode[0].Nodes.ContainsKey(srchValue))
+            if ((parentnode.Length != 0) && !parentnode[0].Nodes.ContainsKey(srchValue))
             {
                 if (this.nodeTag.Contains("^"))
                 {

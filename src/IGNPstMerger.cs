@@ -65,14 +65,15 @@ namespace CyteDex
             if (globalVarIGN.mergeNewPst)
             {
                 // The output folder name carries a timestamp to the second, so each new-file run
-                // writes to its own folder.
-                if (!Directory.Exists(globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt")))
+                // writes to its own folder. The clock is read once, so the folder made is the one used.
+                string runFolder = globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt");
+                if (!Directory.Exists(runFolder))
                 {
-                    Directory.CreateDirectory(globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\");
+                    Directory.CreateDirectory(runFolder + "\\");
                 }
 
 
-                savePath = globalVarIGN.outputPath + "\\Zentedor Splitter&Merger_" + DateTime.Now.ToString("dd-MM-yy HH-mm-ss-tt") + "\\";
+                savePath = runFolder + "\\";
                 logPath = savePath;
 
                 // A new Unicode data file is created inside the timestamped folder, and every
@@ -182,9 +183,9 @@ namespace CyteDex
                 subFolders = pstStorage.RootFolder.GetSubFolders();
                 MergePstFile(subFolders);
                 streamWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                // Each source is closed once it is merged.
+                pstStorage.Dispose();
             }
-
-            pstStorage.Dispose();
 
             // In online mode no target data file was opened, so there is none to dispose.
             if (!globalVarIGN.merge365)
@@ -662,8 +663,9 @@ namespace CyteDex
 
                                 // This local count shadows the static one and restarts at zero for
                                 // each folder, so the demo limit counts only items sent in this
-                                // folder.
+                                // folder. itemcount restarts with it, as it does offline.
                                 int mailCount = 0;
+                                globalVarIGN.itemcount = 0;
 
                                 if (globalVarIGN.meregeAllItems)
                                 {
@@ -773,8 +775,12 @@ namespace CyteDex
                                             {
                                             }
                                             // Each extracted message is disposed after upload so
-                                            // memory does not grow over large folders.
-                                            mapiMessage.Dispose();
+                                            // memory does not grow over large folders; a failed
+                                            // extraction may have left none.
+                                            if (mapiMessage != null)
+                                            {
+                                                mapiMessage.Dispose();
+                                            }
 
                                             msgCount++;
                                             mailCount++;
@@ -1026,11 +1032,12 @@ namespace CyteDex
                 if (subFolder.DisplayName == folderPath[folderPos])
                 {
                     // When more segments follow, the function recurses into the found folder with
-                    // the next position; otherwise it stops searching.
+                    // the next position; either way it stops searching.
                     if (folderPath.Length > (folderPos + 1))
                     {
                         folderPos = folderPos + 1;
                         exchangeFolderCreation(fullPath, folderPos, subFolder);
+                        break;
                     }
                     else
                     {
@@ -1087,7 +1094,7 @@ namespace CyteDex
                     }
                     else if (path.Contains("Journal"))
                     {
-                        
+                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Journal");
                     }
                     else
                     {
@@ -1103,16 +1110,17 @@ namespace CyteDex
 
                 FolderInfo folderInfo = null;
 
-                foreach (string fPath in folderPath)
+                for (int segment = 0; segment < folderPath.Length; segment++)
                 {
+                    string fPath = folderPath[segment];
                     while (globalVarIGN.pauseSplit)
                     {
                         System.Windows.Forms.Application.DoEvents();
                     }
 
-                    // The first segment is recognised by equal text, so it is looked up under the
-                    // target root; later segments are looked up under the folder reached so far.
-                    if (fPath == folderPath[0])
+                    // The first segment is looked up under the target root; later segments, even
+                    // one named as the first, are looked up under the folder reached so far.
+                    if (segment == 0)
                     {
                         inboxFolder = newpstStorage.RootFolder.GetSubFolder(fPath, true);
                         if (inboxFolder == null)
@@ -1135,7 +1143,7 @@ namespace CyteDex
                             }
                             else if (fPath.Contains("Journal"))
                             {
-                                
+                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Journal");
                             }
                             else
                             {
@@ -1166,7 +1174,7 @@ namespace CyteDex
                             }
                             else if (fPath.Contains("Journal"))
                             {
-                                
+                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Journal");
                             }
                             else
                             {

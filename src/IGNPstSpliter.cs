@@ -111,9 +111,10 @@ namespace CyteDex
            
                 }
                 streamWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
+                // Each file's source and output archives are closed once it is split.
+                pstStorage.Dispose();
+                newpstStorage.Dispose();
             }
-            pstStorage.Dispose();
-            newpstStorage.Dispose();
             streamWriter.Close();
             globalVarIGN.itemcount = 0;
             globalVarIGN.fileName = "";
@@ -305,6 +306,7 @@ namespace CyteDex
                                 pstFileName = fileName[0];
                                 pstFileName = pstFileName + "(" + fileNameCounter + ")";
                                 fileNameCounter = fileNameCounter + 1;
+                                newpstStorage.Dispose();
                                 newpstStorage = PersonalStorage.Create(savePath + pstFileName + ".pst", FileFormatVersion.Unicode);
                                 newpstStorage.RootFolder.ChangeDisplayName("Zentedor Splitter for Outlook");
                                 // The new archive starts empty, so the current folder path must be
@@ -506,11 +508,14 @@ namespace CyteDex
                 // calls for the same path do not create duplicates.
                 String[] foldernames = foldername.Split('\\');
                 FolderInfo subFolder = null;
-                foreach (String folder in foldernames)
+                // The first name is looked up under the root, later ones under the folder reached
+                // so far, even one named as the first.
+                for (int level = 0; level < foldernames.Length; level++)
                 {
+                    String folder = foldernames[level];
                     while (globalVarIGN.pauseSplit)
                         System.Windows.Forms.Application.DoEvents();
-                    if (folder == foldernames[0])
+                    if (level == 0)
                     {
                         inboxFolder = newpstStorage.RootFolder.GetSubFolder(folder);
                         if (inboxFolder == null)

@@ -165,7 +165,7 @@ namespace Aspose.Email.Mapi
                 OtherAddress = new ContactAddress { Address = message.Get("otheraddress") }
             };
             ElectronicAddresses = new ContactElectronicAddresses { Email1 = new ContactElectronicAddress { EmailAddress = message.Get("email") } };
-            PersonalInfo = new ContactPersonalInfo { Notes = message.Get("notes") ?? "" };
+            PersonalInfo = new ContactPersonalInfo { Notes = message.Get("notes") };
         }
 
         public ContactName NameInfo { get; private set; }
@@ -224,7 +224,9 @@ namespace Aspose.Email.Mapi
         internal MapiCalendar(MapiMessage message)
         {
             Message = message;
-            Recurrence = new CalendarRecurrence { ClipStart = message.GetDate("recurrence") };
+            // An appointment that doesn't recur has no recurrence.
+            if (message.Get("recurrence") != null)
+                Recurrence = new CalendarRecurrence { ClipStart = message.GetDate("recurrence") };
         }
 
         public string Subject { get { return Message.Subject; } }

@@ -62,13 +62,18 @@ namespace CyteDex.Tests
         public void MergeIntoANewPstPutsTheFoldersOfAllSourcesInOneTree()
         {
             Sources();
+            // A third source with an upper-case extension, a Journal folder, and a folder whose
+            // name holds "/", which has no place in the tree and is left out.
+            string third = new Archive().Folder("Journal").Mail("Journal", "j1", today).Save(Path.Combine(folder, "c.PST"));
+            File.AppendAllText(third, "folder 3 1 IPF.Note 2025/2026\n");
+            globalVarIGN.pstFiles.Add(third);
             Assert.Null(MergeForm("rdbMergeNew", folder));
             Helpers.Run(IGNPstMerger.readPstFile);
 
             string merged = Output("OutlookMerger.pst");
             Assert.StartsWith("Zentedor Splitter&Merger_", Path.GetFileName(Path.GetDirectoryName(merged)));
-            Assert.Equal("Inbox: a1, b1\nInbox/Work: a2\nContacts: Alice\nCalendar: Meeting\nSent Items: b2", Helpers.Describe(merged));
-            Assert.Contains("Total Items Merged :\t6", File.ReadAllText(Output("ZentedorPstMergerLog.txt")));
+            Assert.Equal("Inbox: a1, b1\nInbox/Work: a2\nContacts: Alice\nCalendar: Meeting\nSent Items: b2\nJournal: j1", Helpers.Describe(merged));
+            Assert.Contains("Total Items Merged :\t7", File.ReadAllText(Output("ZentedorPstMergerLog.txt")));
         }
 
         [Fact]
@@ -140,10 +145,14 @@ namespace CyteDex.Tests
         public void MergeIntoOffice365PutsTheFoldersAtTheMailboxRoot()
         {
             Sources();
+            // A deeper folder, while the mailbox already holds a folder of its name beside its parent.
+            new Archive("Mailbox").Folder("Inbox").Folder("Inbox/Work").Folder("Inbox/2020").Save(Path.Combine(folder, "user@example.com.pst"));
+            globalVarIGN.pstFiles.Add(new Archive().Folder("Inbox").Folder("Inbox/Work").Folder("Inbox/Work/2020")
+                .Mail("Inbox/Work/2020", "c1", today).Save(Path.Combine(folder, "c.pst")));
             Assert.Null(MergeForm("rdbMerge365", "", "User@example.com", "secret"));
             Helpers.Run(IGNPstMerger.readPstFile);
 
-            Assert.Equal("Inbox: a1, b1\nInbox/Work: a2\nContacts: Alice\nCalendar: Meeting\nSent Items: b2",
+            Assert.Equal("Inbox: a1, b1\nInbox/Work: a2\nInbox/Work/2020: c1\nInbox/2020: \nContacts: Alice\nCalendar: Meeting\nSent Items: b2",
                 Helpers.Describe(Path.Combine(folder, "user@example.com.pst")));
         }
 
@@ -165,6 +174,12 @@ namespace CyteDex.Tests
         public void MergeFormRefusesMissingOrWrongChoices()
         {
             Sources();
+            using (FormMerge form = new FormMerge())
+            {
+                form.Show();
+                Helpers.Find<CheckBox>(form, "chkbMerge").Checked = false;
+                Assert.Equal("Please select merge or join !", Helpers.MessageOf(() => Helpers.Click(form, "btnNext")));
+            }
             Assert.Equal("Please select the destination path !", MergeForm("rdbMergeNew", ""));
             Assert.Equal("Please select the destination path !", MergeForm("rdbJoinExisting", ""));
             Assert.Equal("Please enter the mail id !", MergeForm("rdbMerge365", ""));
@@ -182,6 +197,30 @@ namespace CyteDex.Tests
                     FormMerge.CheckallChildNodes(file, false);
                 }
             }));
+
+            // A file that can't be read is named in a message.
+            globalVarIGN.pstFiles.Add(Path.Combine(folder, "gone.pst"));
+            using (FormMerge form = new FormMerge())
+            {
+                Assert.Contains("gone.pst", Helpers.MessageOf(form.Show));
+            }
+        }
+
+        [Fact]
+        public void SwitchingFromJoinBackToMergeShowsTheMergeDestinationAgain()
+        {
+            Sources();
+            using (FormMerge form = new FormMerge())
+            {
+                form.Show();
+                Helpers.Find<CheckBox>(form, "chkbJoin").Checked = true;
+                Helpers.Find<RadioButton>(form, "rdbJoinExisting").Checked = true;
+                Helpers.Find<RichTextBox>(form, "txtbDestPath").Text = Path.Combine(folder, "target.pst");
+                Helpers.Find<RadioButton>(form, "rdbJoin365").Checked = true;
+                Helpers.Find<CheckBox>(form, "chkbMerge").Checked = true;
+                Assert.True(Helpers.Find<Panel>(form, "pnlPath").Visible);
+                Assert.Equal("", Helpers.Find<RichTextBox>(form, "txtbDestPath").Text);
+            }
         }
     }
 }

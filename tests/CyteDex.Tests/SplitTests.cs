@@ -167,6 +167,7 @@ namespace CyteDex.Tests
         {
             Source(new Archive().Folder("Inbox"));
             Assert.Equal("Please select the destination path !", SplitForm(form => { }, ""));
+            Assert.Equal("Please select the date range !", SplitForm(form => Check(form, "rdbDate")));
             Assert.Equal("Please select the number of month !", SplitForm(form => { Check(form, "rdbDate"); Check(form, "rdbMonth"); }));
             Assert.Equal("Please select the size !", SplitForm(form => Check(form, "rdbSize")));
             Assert.Equal("Please enter the mail id !", SplitForm(form => Check(form, "rdbMailId")));

@@ -43,11 +43,14 @@ namespace CyteDex.Tests
             return Helpers.Find<DataGridView>(viewer, "dgvMailDetails");
         }
 
-        // What a click on a row of the grid does.
+        // What a click on a row of the grid does; row -1 is the header.
         void ClickRow(DataGridView grid, int row)
         {
             grid.ClearSelection();
-            grid.Rows[row].Selected = true;
+            if (row >= 0)
+            {
+                grid.Rows[row].Selected = true;
+            }
             typeof(FormViewer).GetMethod("dgvMailDetails_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(viewer, new object[] { grid, new DataGridViewCellMouseEventArgs(2, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
         }
@@ -116,6 +119,8 @@ namespace CyteDex.Tests
         [Fact]
         public void MailFolderListsItsItemsAndAClickShowsOne()
         {
+            // A click on the header before any folder is chosen does nothing.
+            ClickRow(Helpers.Find<DataGridView>(viewer, "dgvMailDetails"), -1);
             DataGridView grid = Open("Inbox (3)");
             Assert.Equal("3 Items Found", Text("lblMailFound"));
             Assert.Equal(new object[] { "alice@example.com", "bob@example.com", "Quarterly report", new DateTime(2026, 11, 20, 9, 15, 0), new DateTime(2026, 11, 20, 9, 16, 0), "0" },
@@ -127,6 +132,11 @@ namespace CyteDex.Tests
             Assert.Equal("Quarterly report", Text("lblSub"));
             Assert.Equal("bob@example.com", Text("lbToName"));
             Assert.Equal("report-q3.pdf, figures.xlsx", Text("lblAttchName"));
+
+            // Sorted by subject, the first row is another mail, and a click shows that one.
+            grid.Sort(grid.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
+            ClickRow(grid, 0);
+            Assert.Equal("Invoice 2025-118", Text("lblSub"));
         }
 
         [Fact]
@@ -152,6 +162,11 @@ namespace CyteDex.Tests
             Assert.Equal("+44 7700 900001", Text("txtbContact"));
             Helpers.Find<ComboBox>(viewer, "cmbAddrs").SelectedItem = "Business";
             Assert.Equal("10 Market Square, London", Text("txtbAddr"));
+
+            // A contact with no notes.
+            ClickRow(grid, 1);
+            Assert.Equal("Carol Jones", Text("txtbName"));
+            Assert.Equal("", Text("txtbNote"));
         }
 
         [Fact]
@@ -164,6 +179,25 @@ namespace CyteDex.Tests
             Assert.Equal("Dentist", Text("lblCalSub"));
             Assert.Equal("High Street Dental", Text("lblLoc"));
             Assert.Equal(new DateTime(2026, 12, 18).ToString().Split(' ')[0], Text("txtbStrtDt"));
+
+            // An appointment that doesn't recur.
+            ClickRow(grid, 0);
+            Assert.Equal("Project kick-off", Text("lblCalSub"));
+            Assert.Equal("", Text("lblRecu"));
+
+            // A meeting request is no appointment and gets no row; the rows after it still show
+            // their own. A folder whose name holds "/" has no place in the tree and is left out.
+            string path = Path.Combine(Helpers.NewFolder(), "requests.pst");
+            new Archive().Folder("Calendar").Item("Calendar", "class: IPM.Schedule.Meeting.Request\nsubject: Invite")
+                .Item("Calendar", "class: IPM.Appointment\nsubject: Review").Item("Calendar", "class: IPM.Appointment\nsubject: Retro").Save(path);
+            File.AppendAllText(path, "folder 3 1 IPF.Note 2025/2026\n");
+            globalVarIGN.pstFiles.Add(path);
+            viewer.fileAdding();
+            Helpers.Click(viewer, "btnFolderlist");
+            grid = Open("Calendar (3)");
+            Assert.Equal(new object[] { "Review", "Retro" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value).ToArray());
+            ClickRow(grid, 1);
+            Assert.Equal("Retro", Text("lblCalSub"));
         }
 
         [Fact]
