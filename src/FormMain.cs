@@ -85,7 +85,7 @@ namespace CyteDex
                 globalVarIGN.mergeContacts = chkbContacts.Checked;
                 globalVarIGN.mergeCalendars = chkbCalendars.Checked;
                 globalVarIGN.removeDuplicates = chkbDuplicates.Checked;
-                globalVarIGN.meregeAllItems = rdbAllItems.Checked;
+                globalVarIGN.mergeAllItems = rdbAllItems.Checked;
                 globalVarIGN.mergeByMonth = rdbMonth.Checked;
                 globalVarIGN.mergeByDate = rdbBetween.Checked;
                 globalVarIGN.mergeMonth = DateTime.Now.Date.AddMonths(-Convert.ToInt32(numupMonth.Value));

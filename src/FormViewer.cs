@@ -702,7 +702,7 @@ namespace CyteDex
                 {
                     this.folderInfoCollection = this.pstStorage.RootFolder.GetSubFolders();
                     this.lblFolderName.Text = this.folderPath.Substring(this.folderPath.LastIndexOf("/") + 1);
-                    this.folderCheking(this.folderInfoCollection);
+                    this.folderChecking(this.folderInfoCollection);
                     if (this.selectedFolderInfo == null)
                     {
                         this.progressBar1.Value = 0;
@@ -761,7 +761,7 @@ namespace CyteDex
             }
         }
 
-        public void folderCheking(FolderInfoCollection myfolderInfoCollection)
+        public void folderChecking(FolderInfoCollection myfolderInfoCollection)
         {
             foreach (FolderInfo infoFolder in myfolderInfoCollection)
             {
@@ -773,7 +773,7 @@ namespace CyteDex
                 if (infoFolder.HasSubFolders)
                 {
                     FolderInfoCollection subfolder = infoFolder.GetSubFolders();
-                    this.folderCheking(subfolder);
+                    this.folderChecking(subfolder);
                 }
             }
         }

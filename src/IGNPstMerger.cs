@@ -301,7 +301,7 @@ namespace CyteDex
                                 // 50 applies to each folder separately.
                                 mailCount = 0;
                                 globalVarIGN.itemcount = 0;
-                                if (globalVarIGN.meregeAllItems)
+                                if (globalVarIGN.mergeAllItems)
                                 {
                                     totalMessages = folderInfo.ContentCount;
                                     globalVarIGN.prgsMaxValue = totalMessages;
@@ -667,7 +667,7 @@ namespace CyteDex
                                 int mailCount = 0;
                                 globalVarIGN.itemcount = 0;
 
-                                if (globalVarIGN.meregeAllItems)
+                                if (globalVarIGN.mergeAllItems)
                                 {
                                     totalMessages = folderInfo.ContentCount;
                                     globalVarIGN.prgsMaxValue = totalMessages;

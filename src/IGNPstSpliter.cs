@@ -92,7 +92,7 @@ namespace CyteDex
                     }
                     else if (globalVarIGN.splitBetween)
                     {
-                        splitByDateMBetween(folderInfoCollection);
+                        splitByDateBetween(folderInfoCollection);
            
                     }
                 }
@@ -189,7 +189,7 @@ namespace CyteDex
         /// <summary>
         /// Same as splitByDateMonth, but the range is taken from splitFromDate and splitToDate.
         /// </summary>
-        public static void splitByDateMBetween(FolderInfoCollection folderInfoCollection)
+        public static void splitByDateBetween(FolderInfoCollection folderInfoCollection)
         {
             foreach (FolderInfo myfolderinfo in folderInfoCollection)
             {
@@ -229,7 +229,7 @@ namespace CyteDex
                 if (myfolderinfo.HasSubFolders)
                 {
                     FolderInfoCollection folderinfocolle = myfolderinfo.GetSubFolders();
-                    splitByDateMBetween(folderinfocolle);
+                    splitByDateBetween(folderinfocolle);
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace CyteDex
         // The split modes and the merge target and options.
         public static bool splitFile, splitByDate, splitByMonth, splitBetween, splitBySize, splitByMailid, splitByFolder;
         public static bool mergeFile, joinFile, mergeNewPst, mergeExisting, merge365;
-        public static bool meregeAllItems, mergeByMonth, mergeByDate, mergeMails, mergeContacts, mergeCalendars, removeDuplicates;
+        public static bool mergeAllItems, mergeByMonth, mergeByDate, mergeMails, mergeContacts, mergeCalendars, removeDuplicates;
 
         // Set by the main window while a run goes on a worker thread, and by the run when it ends.
         public static volatile bool pauseSplit, stopSplit, taskComplete;

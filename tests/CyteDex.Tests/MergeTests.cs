@@ -47,7 +47,7 @@ namespace CyteDex.Tests
                 Helpers.Find<RichTextBox>(form, "txtbPassword").Text = password;
                 pick?.Invoke(Helpers.Find<TreeView>(form, "fldrList"));
                 string message = Helpers.MessageOf(() => Helpers.Click(form, "btnNext"));
-                globalVarIGN.mergeMails = globalVarIGN.mergeContacts = globalVarIGN.mergeCalendars = globalVarIGN.meregeAllItems = true;
+                globalVarIGN.mergeMails = globalVarIGN.mergeContacts = globalVarIGN.mergeCalendars = globalVarIGN.mergeAllItems = true;
                 globalVarIGN.mergeByMonth = globalVarIGN.mergeByDate = false;
                 return message;
             }
@@ -123,7 +123,7 @@ namespace CyteDex.Tests
                 .Save(Path.Combine(folder, "a.pst")));
             string first = Path.Combine(folder, "first"), second = Path.Combine(folder, "second");
             MergeForm("rdbMergeNew", first);
-            globalVarIGN.meregeAllItems = globalVarIGN.mergeContacts = false;
+            globalVarIGN.mergeAllItems = globalVarIGN.mergeContacts = false;
             globalVarIGN.mergeByMonth = true;
             globalVarIGN.mergeMonth = today.AddMonths(-3);
             Helpers.Run(IGNPstMerger.readPstFile);
@@ -131,7 +131,7 @@ namespace CyteDex.Tests
 
             // A second run in the same session: none of the first run's dates or counts remain.
             MergeForm("rdbMergeNew", second);
-            globalVarIGN.meregeAllItems = false;
+            globalVarIGN.mergeAllItems = false;
             globalVarIGN.mergeByDate = true;
             globalVarIGN.mergeFromDate = today.AddYears(-3);
             globalVarIGN.mergeToDate = today.AddYears(-1);

@@ -156,7 +156,7 @@ namespace CyteDex.Tests
             Assert.EndsWith("Sent Items: sent", split);
 
             globalVarIGN.selectedFolders.AddRange(new[] { "Personal Folders/Inbox", "Personal Folders/Sent Items" });
-            globalVarIGN.mergeFile = globalVarIGN.mergeNewPst = globalVarIGN.meregeAllItems = globalVarIGN.mergeMails = true;
+            globalVarIGN.mergeFile = globalVarIGN.mergeNewPst = globalVarIGN.mergeAllItems = globalVarIGN.mergeMails = true;
             globalVarIGN.outputPath = Path.Combine(folder, "merged");
             Helpers.Run(IGNPstMerger.readPstFile);
             Assert.Equal(split, Helpers.Describe(Directory.GetFiles(globalVarIGN.outputPath, "OutlookMerger.pst", SearchOption.AllDirectories).Single()));
