@@ -16,7 +16,7 @@ namespace CyteDex
     {
         public static PersonalStorage pstStorage = null;
         public static PersonalStorage newpstStorage = null;
-        public static FolderInfo inboxFolder = null;
+        public static FolderInfo targetFolder = null;
         public static string rootFolderName = null;
         public static string savePath = null;
         public static string pstFileName = null;
@@ -31,7 +31,7 @@ namespace CyteDex
         public static int messageIndex = 0;
         public static int msgCount = 0;
         public static int startIndex = 0;
-        public static int fileSize = 0;
+        public static int messageSize = 0;
         public static StreamWriter streamWriter = null;
         public static PersonalStorageQueryBuilder queryBuilder = new PersonalStorageQueryBuilder();
         public static ExchangeFolderInfo newFolderInfo = null;
@@ -148,9 +148,9 @@ namespace CyteDex
                         {
 
                         }
-                        ExchangeFolderInfoCollection subFolders1 = globalVarIGN.iewClient.ListSubFolders(globalVarIGN.iewClient.MailboxInfo.RootUri);
+                        ExchangeFolderInfoCollection mailboxFolders = globalVarIGN.iewClient.ListSubFolders(globalVarIGN.iewClient.MailboxInfo.RootUri);
 
-                        foreach (ExchangeFolderInfo subFolder in subFolders1)
+                        foreach (ExchangeFolderInfo subFolder in mailboxFolders)
                         {
                             if (globalVarIGN.stopSplit)
                             {
@@ -280,7 +280,7 @@ namespace CyteDex
                             streamWriter.WriteLine("Folder Name :\t" + globalVarIGN.folderName);
                             if (globalVarIGN.mergeExisting || globalVarIGN.mergeNewPst)
                             {
-                                // This sets inboxFolder to the matching target folder, creating
+                                // This sets targetFolder to the matching target folder, creating
                                 // the path if needed; everything added below goes into it.
                                 pstFolderCreation(folderInfo);
 
@@ -290,10 +290,10 @@ namespace CyteDex
                                     // The list is seeded with the sizes of items already in the
                                     // target folder, so re-merging into an existing file skips
                                     // what is already there.
-                                    foreach (MessageInfo messageInfo in inboxFolder.EnumerateMessages())
+                                    foreach (MessageInfo messageInfo in targetFolder.EnumerateMessages())
                                     {
-                                        fileSize = messageInfo.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
-                                        listMessageSize.Add(fileSize);
+                                        messageSize = messageInfo.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                        listMessageSize.Add(messageSize);
                                     }
                                 }
 
@@ -372,15 +372,15 @@ namespace CyteDex
                                                 // added.
                                                 if (globalVarIGN.removeDuplicates)
                                                 {
-                                                    fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
-                                                    messageIndex = listMessageSize.IndexOf(fileSize);
+                                                    messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                    messageIndex = listMessageSize.IndexOf(messageSize);
                                                     if (messageIndex == -1)
                                                     {
                                                         // A new size is recorded at once, so a second source
                                                         // item of the same size in this run is also treated
                                                         // as a duplicate.
-                                                        listMessageSize.Add(fileSize);
-                                                        inboxFolder.AddMessage(mapiMessage);
+                                                        listMessageSize.Add(messageSize);
+                                                        targetFolder.AddMessage(mapiMessage);
                                                     }
                                                     else
                                                     {
@@ -389,7 +389,7 @@ namespace CyteDex
                                                 }
                                                 else
                                                 {
-                                                    inboxFolder.AddMessage(mapiMessage);
+                                                    targetFolder.AddMessage(mapiMessage);
                                                 }
                                             }
                                             catch (Exception ex)
@@ -405,7 +405,7 @@ namespace CyteDex
                                             // The target folder's content count is reported, which
                                             // differs from itemcount when duplicates are skipped
                                             // or the folder already held items.
-                                            globalVarIGN.folderItem = inboxFolder.ContentCount;
+                                            globalVarIGN.folderItem = targetFolder.ContentCount;
                                             globalVarIGN.totalItem++;
                                         }
                                     }
@@ -451,12 +451,12 @@ namespace CyteDex
 
                                             if (globalVarIGN.removeDuplicates)
                                             {
-                                                fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
-                                                messageIndex = listMessageSize.IndexOf(fileSize);
+                                                messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                messageIndex = listMessageSize.IndexOf(messageSize);
                                                 if (messageIndex == -1)
                                                 {
-                                                    listMessageSize.Add(fileSize);
-                                                    inboxFolder.AddMessage(mapiMessage);
+                                                    listMessageSize.Add(messageSize);
+                                                    targetFolder.AddMessage(mapiMessage);
                                                 }
                                                 else
                                                 {
@@ -465,12 +465,12 @@ namespace CyteDex
                                             }
                                             else
                                             {
-                                                inboxFolder.AddMessage(mapiMessage);
+                                                targetFolder.AddMessage(mapiMessage);
                                             }
 
                                             mailCount++;
                                             globalVarIGN.itemcount = mailCount;
-                                            globalVarIGN.folderItem = inboxFolder.ContentCount;
+                                            globalVarIGN.folderItem = targetFolder.ContentCount;
                                             globalVarIGN.totalItem++;
                                         }
                                         catch (Exception ex)
@@ -513,12 +513,12 @@ namespace CyteDex
 
                                             if (globalVarIGN.removeDuplicates)
                                             {
-                                                fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
-                                                messageIndex = listMessageSize.IndexOf(fileSize);
+                                                messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                messageIndex = listMessageSize.IndexOf(messageSize);
                                                 if (messageIndex == -1)
                                                 {
-                                                    listMessageSize.Add(fileSize);
-                                                    inboxFolder.AddMessage(mapiMessage);
+                                                    listMessageSize.Add(messageSize);
+                                                    targetFolder.AddMessage(mapiMessage);
                                                 }
                                                 else
                                                 {
@@ -527,12 +527,12 @@ namespace CyteDex
                                             }
                                             else
                                             {
-                                                inboxFolder.AddMessage(mapiMessage);
+                                                targetFolder.AddMessage(mapiMessage);
                                             }
 
                                             mailCount++;
                                             globalVarIGN.itemcount = mailCount;
-                                            globalVarIGN.folderItem = inboxFolder.ContentCount;
+                                            globalVarIGN.folderItem = targetFolder.ContentCount;
                                             globalVarIGN.totalItem++;
                                         }
                                         catch (Exception ex)
@@ -558,16 +558,16 @@ namespace CyteDex
                                         path = path.Remove(0, 1);
                                     }
 
-                                    string folder1 = null;
+                                    string topFolder = null;
 
                                     if (path.Contains("/"))
                                     {
                                         string[] folderPath = path.Split('/');
-                                        folder1 = folderPath[0];
+                                        topFolder = folderPath[0];
                                     }
                                     else
                                     {
-                                        folder1 = path;
+                                        topFolder = path;
                                     }
 
                                     try
@@ -576,19 +576,19 @@ namespace CyteDex
                                         // calendar and task folders can hold those item kinds.
                                         if (folder.Contains("Contact"))
                                         {
-                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1, ExchangeFolderType.Contact);
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, topFolder, ExchangeFolderType.Contact);
                                         }
                                         else if (folder.Contains("Calendar"))
                                         {
-                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1, ExchangeFolderType.Appointment);
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, topFolder, ExchangeFolderType.Appointment);
                                         }
                                         else if (folder.Contains("Task"))
                                         {
-                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1, ExchangeFolderType.Task);
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, topFolder, ExchangeFolderType.Task);
                                         }
                                         else
                                         {
-                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, folder1);
+                                            globalVarIGN.iewClient.CreateFolder(globalVarIGN.iewClient.MailboxInfo.RootUri, topFolder);
                                         }
                                     }
                                     catch
@@ -606,11 +606,11 @@ namespace CyteDex
                                         {
                                             System.Windows.Forms.Application.DoEvents();
                                         }
-                                        if (subFolder.DisplayName == folder1)
+                                        if (subFolder.DisplayName == topFolder)
                                         {
                                             // For nested paths the remaining segments are created
-                                            // from index 1, the segment right below folder1;
-                                            // otherwise folder1 itself is the target.
+                                            // from index 1, the segment right below topFolder;
+                                            // otherwise topFolder itself is the target.
                                             if (path.Contains("/"))
                                             {
                                                 totalCount = totalCount + 1;
@@ -656,8 +656,8 @@ namespace CyteDex
                                 {
                                     foreach (ExchangeMessageInfo msgInfo in globalVarIGN.iewClient.ListMessages(newFolderInfo.Uri))
                                     {
-                                        fileSize = msgInfo.Size;
-                                        listMessageSize.Add(fileSize);
+                                        messageSize = msgInfo.Size;
+                                        listMessageSize.Add(messageSize);
                                     }
                                 }
 
@@ -750,11 +750,11 @@ namespace CyteDex
                                                 {
                                                     if (globalVarIGN.removeDuplicates)
                                                     {
-                                                        fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
-                                                        messageIndex = listMessageSize.IndexOf(fileSize);
+                                                        messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                        messageIndex = listMessageSize.IndexOf(messageSize);
                                                         if (messageIndex == -1)
                                                         {
-                                                            listMessageSize.Add(fileSize);
+                                                            listMessageSize.Add(messageSize);
                                                             // Messages are appended to the target folder URI;
                                                             // the third argument is passed as true on every
                                                             // append.
@@ -847,11 +847,11 @@ namespace CyteDex
                                                 {
                                                     if (globalVarIGN.removeDuplicates)
                                                     {
-                                                        fileSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
-                                                        messageIndex = listMessageSize.IndexOf(fileSize);
+                                                        messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                        messageIndex = listMessageSize.IndexOf(messageSize);
                                                         if (messageIndex == -1)
                                                         {
-                                                            listMessageSize.Add(fileSize);
+                                                            listMessageSize.Add(messageSize);
                                                             globalVarIGN.iewClient.AppendMessage(newFolderInfo.Uri, mapiMessage, true);
                                                         }
                                                         else
@@ -1049,7 +1049,7 @@ namespace CyteDex
         }
 
         /// <summary>
-        /// Finds or creates the target folder for a source folder and leaves it in inboxFolder.
+        /// Finds or creates the target folder for a source folder and leaves it in targetFolder.
         /// mergeFile drops the source root name so folders of all sources merge into the same tree;
         /// joinFile prefixes the source file name so each source keeps its own top folder.
         /// </summary>
@@ -1071,41 +1071,41 @@ namespace CyteDex
             {
                 // An existing folder is reused, and a new one is added only when the lookup
                 // returns null.
-                inboxFolder = newpstStorage.RootFolder.GetSubFolder(path, true);
-                if (inboxFolder == null)
+                targetFolder = newpstStorage.RootFolder.GetSubFolder(path, true);
+                if (targetFolder == null)
                 {
                     // The container class is chosen from the name so contact, calendar, task and
                     // note folders open with the right item view.
                     if (path.Contains("Contact"))
                     {
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Contact");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Contact");
                     }
                     else if (path.Contains("Calendar"))
                     {
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Appointment");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Appointment");
                     }
                     else if (path.Contains("Task"))
                     {
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Task");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Task");
                     }
                     else if (path.Contains("Notes"))
                     {
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Notes");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Notes");
                     }
                     else if (path.Contains("Journal"))
                     {
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Journal");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(path, "IPF.Journal");
                     }
                     else
                     {
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(path);
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(path);
                     }
                 }
             }
             else
             {
                 // A nested path is walked one segment at a time, reusing existing folders and
-                // adding missing ones, with inboxFolder ending at the deepest segment.
+                // adding missing ones, with targetFolder ending at the deepest segment.
                 string[] folderPath = path.Split('\\');
 
                 FolderInfo folderInfo = null;
@@ -1122,68 +1122,68 @@ namespace CyteDex
                     // one named as the first, are looked up under the folder reached so far.
                     if (segment == 0)
                     {
-                        inboxFolder = newpstStorage.RootFolder.GetSubFolder(fPath, true);
-                        if (inboxFolder == null)
+                        targetFolder = newpstStorage.RootFolder.GetSubFolder(fPath, true);
+                        if (targetFolder == null)
                         {
                             if (fPath.Contains("Contact"))
                             {
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Contact");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Contact");
                             }
                             else if (fPath.Contains("Calendar"))
                             {
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Appointment");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Appointment");
                             }
                             else if (fPath.Contains("Task"))
                             {
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Task");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Task");
                             }
                             else if (fPath.Contains("Notes"))
                             {
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Notes");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Notes");
                             }
                             else if (fPath.Contains("Journal"))
                             {
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Journal");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Journal");
                             }
                             else
                             {
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(fPath);
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath);
                             }
                         }
                     }
                     else
                     {
-                        folderInfo = inboxFolder.GetSubFolder(fPath, true);
+                        folderInfo = targetFolder.GetSubFolder(fPath, true);
                         if (folderInfo == null)
                         {
                             if (fPath.Contains("Contact"))
                             {
-                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Contact");
+                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Contact");
                             }
                             else if (fPath.Contains("Calendar"))
                             {
-                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Appointment");
+                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Appointment");
                             }
                             else if (fPath.Contains("Task"))
                             {
-                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Task");
+                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Task");
                             }
                             else if (fPath.Contains("Notes"))
                             {
-                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Notes");
+                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Notes");
                             }
                             else if (fPath.Contains("Journal"))
                             {
-                                inboxFolder = inboxFolder.AddSubFolder(fPath, "IPF.Journal");
+                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Journal");
                             }
                             else
                             {
-                                inboxFolder = inboxFolder.AddSubFolder(fPath);
+                                targetFolder = targetFolder.AddSubFolder(fPath);
                             }
                         }
                         else
                         {
-                            inboxFolder = folderInfo;
+                            targetFolder = folderInfo;
                         }
                     }
                 }
@@ -1191,14 +1191,14 @@ namespace CyteDex
         }
 
         /// <summary>
-        /// Returns true when the folder holds at least one item whose message size equals fileSize;
+        /// Returns true when the folder holds at least one item whose message size equals messageSize;
         /// size is the only criterion.
         /// </summary>
-        public static Boolean MessageExists(PersonalStorage personalStorage, FolderInfo folderInfo, int fileSize)
+        public static Boolean MessageExists(PersonalStorage personalStorage, FolderInfo folderInfo, int messageSize)
         {
             Boolean exist = false;
             PersonalStorageQueryBuilder queryBuilder = new PersonalStorageQueryBuilder();
-            queryBuilder.MessageSize.Equals(fileSize);
+            queryBuilder.MessageSize.Equals(messageSize);
 
             MessageInfoCollection collection = folderInfo.GetContents(queryBuilder.GetQuery());
             if (collection.Count == 0)
@@ -1217,11 +1217,11 @@ namespace CyteDex
         /// Same size-only check against an online folder, using the query to filter the listing of
         /// the folder's messages.
         /// </summary>
-        public static Boolean office365MessageExists(ExchangeFolderInfo folderInfo,int fileSize)
+        public static Boolean office365MessageExists(ExchangeFolderInfo folderInfo,int messageSize)
         {
             Boolean exist = false;
             PersonalStorageQueryBuilder queryBuilder = new PersonalStorageQueryBuilder();
-            queryBuilder.MessageSize.Equals(fileSize);
+            queryBuilder.MessageSize.Equals(messageSize);
 
             ExchangeMessageInfoCollection collection = globalVarIGN.iewClient.ListMessages(folderInfo.Uri,queryBuilder.GetQuery());
             if (collection.Count == 0)

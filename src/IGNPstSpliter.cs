@@ -13,7 +13,7 @@ namespace CyteDex
     {
         public static PersonalStorage pstStorage = null;
         public static PersonalStorage newpstStorage = null;
-        public static FolderInfo inboxFolder = null;
+        public static FolderInfo targetFolder = null;
         public static String[] fileName;
         public static string rootFolderName = null;
         public static string savePath = null;
@@ -165,7 +165,7 @@ namespace CyteDex
                         while (globalVarIGN.pauseSplit)
                             System.Windows.Forms.Application.DoEvents();
                         mapiMessage = pstStorage.ExtractMessage(info);
-                        inboxFolder.AddMessage(mapiMessage);
+                        targetFolder.AddMessage(mapiMessage);
                         mailCount++;
                         globalVarIGN.itemcount = mailCount;
 
@@ -218,7 +218,7 @@ namespace CyteDex
                         if (globalVarIGN.licenseType == "Demo" && mailCount >= 50)
                             break;
                         mapiMessage = pstStorage.ExtractMessage(info);
-                        inboxFolder.AddMessage(mapiMessage);
+                        targetFolder.AddMessage(mapiMessage);
                         mailCount++;
                         globalVarIGN.itemcount = mailCount;
 
@@ -249,9 +249,9 @@ namespace CyteDex
                 totalMessages = myfolderinfo.ContentCount;
                 messagesPerPage = 2000;
                 // Rounds up to whole pages. For example, 4500 messages gives 4500 / 2000 = 2, plus
-                // 1 for the remainder, so 3 pages. The last page is shrunk at line 225 to 4500 -
-                // 4000 = 500.
-                totalPages = (int)(totalMessages / messagesPerPage);
+                // 1 for the remainder, so 3 pages. The last page is shrunk below to 4500 - 4000 =
+                // 500.
+                totalPages = totalMessages / messagesPerPage;
                 if (totalMessages > (totalPages * messagesPerPage))
                     totalPages++;
               mailCount = 0;
@@ -314,7 +314,7 @@ namespace CyteDex
                                 pstFolderCreation(myfolderinfo);
                             }
                             mapiMessage = pstStorage.ExtractMessage(info);
-                            inboxFolder.AddMessage(mapiMessage);
+                            targetFolder.AddMessage(mapiMessage);
                             mailCount++;
                             globalVarIGN.itemcount = mailCount;
 
@@ -365,7 +365,7 @@ namespace CyteDex
                         while (globalVarIGN.pauseSplit)
                             System.Windows.Forms.Application.DoEvents();
                         mapiMessage = pstStorage.ExtractMessage(info);
-                        inboxFolder.AddMessage(mapiMessage);
+                        targetFolder.AddMessage(mapiMessage);
                         mailCount++;
                         globalVarIGN.itemcount = mailCount;
 
@@ -417,7 +417,7 @@ namespace CyteDex
                             globalVarIGN.prgsMaxValue = totalMessages;
                             globalVarIGN.folderItem = totalMessages;
                             messagesPerPage = 2000;
-                            totalPages = (int)(totalMessages / messagesPerPage);
+                            totalPages = totalMessages / messagesPerPage;
                             if (totalMessages > (totalPages * messagesPerPage))
                                 totalPages++;
                             msgCount = 0;
@@ -448,7 +448,7 @@ namespace CyteDex
                                         while (globalVarIGN.pauseSplit)
                                             System.Windows.Forms.Application.DoEvents();
                                         mapiMessage = pstStorage.ExtractMessage(info);
-                                        inboxFolder.AddMessage(mapiMessage);
+                                        targetFolder.AddMessage(mapiMessage);
                                         mailCount++;
                                         globalVarIGN.itemcount = mailCount;
 
@@ -470,7 +470,7 @@ namespace CyteDex
         }
 
         /// <summary>
-        /// Finds or creates the source folder's path inside newpstStorage and leaves inboxFolder
+        /// Finds or creates the source folder's path inside newpstStorage and leaves targetFolder
         /// pointing at its deepest folder. Messages are then added there.
         /// </summary>
         public static void pstFolderCreation(FolderInfo myfolderinfo)
@@ -482,24 +482,24 @@ namespace CyteDex
             String foldername = myfolderinfo.RetrieveFullPath().Replace(rootFolderName + "\\", "");
             if (!foldername.Contains(@"\"))
             {
-                inboxFolder = newpstStorage.RootFolder.GetSubFolder(foldername);
-                if (inboxFolder == null)
+                targetFolder = newpstStorage.RootFolder.GetSubFolder(foldername);
+                if (targetFolder == null)
                 {
                     // The container class is chosen from a substring of the folder name, so a
                     // folder like "My Contacts" is created as a contact folder. Names that match
                     // nothing get the default class.
                     if (foldername.Contains("Contact"))
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Contact");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Contact");
                     else if (foldername.Contains("Calendar"))
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Appointment");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Appointment");
                     else if (foldername.Contains("Task"))
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Task");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Task");
                     else if (foldername.Contains("Notes"))
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Notes");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Notes");
                     else if (foldername.Contains("Journal"))
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Journal");
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(foldername, "IPF.Journal");
                     else
-                        inboxFolder = newpstStorage.RootFolder.AddSubFolder(foldername);
+                        targetFolder = newpstStorage.RootFolder.AddSubFolder(foldername);
                 }
             }
             else
@@ -517,43 +517,43 @@ namespace CyteDex
                         System.Windows.Forms.Application.DoEvents();
                     if (level == 0)
                     {
-                        inboxFolder = newpstStorage.RootFolder.GetSubFolder(folder);
-                        if (inboxFolder == null)
+                        targetFolder = newpstStorage.RootFolder.GetSubFolder(folder);
+                        if (targetFolder == null)
                         {
                             if (folder.Contains("Contact"))
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Contact");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Contact");
                             else if (folder.Contains("Calendar"))
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Appointment");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Appointment");
                             else if (folder.Contains("Task"))
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Task");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Task");
                             else if (folder.Contains("Notes"))
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Notes");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Notes");
                             else if (folder.Contains("Journal"))
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Journal");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folder, "IPF.Journal");
                             else
-                                inboxFolder = newpstStorage.RootFolder.AddSubFolder(folder);
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folder);
                         }
                     }
                     else
                     {
-                        subFolder = inboxFolder.GetSubFolder(folder);
+                        subFolder = targetFolder.GetSubFolder(folder);
                         if (subFolder == null)
                         {
                             if (folder.Contains("Contact"))
-                                inboxFolder = inboxFolder.AddSubFolder(folder, "IPF.Contact");
+                                targetFolder = targetFolder.AddSubFolder(folder, "IPF.Contact");
                             else if (folder.Contains("Calendar"))
-                                inboxFolder = inboxFolder.AddSubFolder(folder, "IPF.Appointment");
+                                targetFolder = targetFolder.AddSubFolder(folder, "IPF.Appointment");
                             else if (folder.Contains("Task"))
-                                inboxFolder = inboxFolder.AddSubFolder(folder, "IPF.Task");
+                                targetFolder = targetFolder.AddSubFolder(folder, "IPF.Task");
                             else if (folder.Contains("Notes"))
-                                inboxFolder = inboxFolder.AddSubFolder(folder, "IPF.Notes");
+                                targetFolder = targetFolder.AddSubFolder(folder, "IPF.Notes");
                             else if (folder.Contains("Journal"))
-                                inboxFolder = inboxFolder.AddSubFolder(folder, "IPF.Journal");
+                                targetFolder = targetFolder.AddSubFolder(folder, "IPF.Journal");
                             else
-                                inboxFolder = inboxFolder.AddSubFolder(folder);
+                                targetFolder = targetFolder.AddSubFolder(folder);
                         }
                         else
-                            inboxFolder = subFolder;
+                            targetFolder = subFolder;
                     }
 
                 }
