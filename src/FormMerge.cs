@@ -48,7 +48,7 @@ namespace CyteDex
         //------------------ Creating Tree for .PST in Tree View --------------------
         public void fileAdding()
         {
-            List<string> Distinct = new List<string>();
+            List<string> fileAdd = new List<string>();
             foreach (var entry in globalVarIGN.pstFiles)
             {
                 bool isFound = false;
@@ -64,39 +64,39 @@ namespace CyteDex
                 }
                 if (!isFound)
                 {
-                    Distinct.Add(entry);
+                    fileAdd.Add(entry);
                 }
             }
-            if (Distinct.Count > 0)
+            if (fileAdd.Count > 0)
             {
                 TreeNode treeNode = null;
                 Application.DoEvents();
-                foreach (var fileNames in Distinct)
+                foreach (var fileName in fileAdd)
                 {
                     Application.DoEvents();
-                    PersonalStorage opiPersonalStorage = null;
+                    PersonalStorage pstStorage = null;
                     try
                     {
 
                         Aspose.Email.License lic2; lic2 = new Aspose.Email.License(); lic2.SetLicense("Aspose.Email.lic");
-                        opiPersonalStorage = PersonalStorage.FromFile(fileNames);
+                        pstStorage = PersonalStorage.FromFile(fileName);
                         // The file node uses the file name as both key and text. Its children are
                         // found later by searching for that key.
-                        treeNode = hideTree.Nodes.Add(fileNames, fileNames, 25, 25);
+                        treeNode = hideTree.Nodes.Add(fileName, fileName, 25, 25);
                         treeNode.Checked = true;
                         Application.DoEvents();
                         // nodeTag must be set before SearchAndAdd, which stores it as the new
                         // node's tag.
-                        nodeTag = "/" + opiPersonalStorage.RootFolder.DisplayName;
+                        nodeTag = "/" + pstStorage.RootFolder.DisplayName;
                         // The root folder is added under the file node with key "file\rootName".
                         // Subfolder keys are built from the file path in addFolder.
-                        SearchAndAdd(fileNames, fileNames + "\\" + opiPersonalStorage.RootFolder.DisplayName, opiPersonalStorage.RootFolder.DisplayName, 8, 8);
-                        var myNewSubFolders = opiPersonalStorage.RootFolder.GetSubFolders();
-                        string path1 = fileNames + "\\";
+                        SearchAndAdd(fileName, fileName + "\\" + pstStorage.RootFolder.DisplayName, pstStorage.RootFolder.DisplayName, 8, 8);
+                        var myNewSubFolders = pstStorage.RootFolder.GetSubFolders();
+                        string filePath = fileName + "\\";
                         ofileLenth++;
                         Application.DoEvents();
-                        addFolder(myNewSubFolders, path1);
-                        opiPersonalStorage.Dispose();
+                        addFolder(myNewSubFolders, filePath);
+                        pstStorage.Dispose();
 
                         ofileLenth++;
                         ofileLenth++;
@@ -105,18 +105,18 @@ namespace CyteDex
                     {
                         // The file is closed and its half-built node taken out, so none of it is
                         // merged. Two known messages get their own text; any other is shown as it is.
-                        if (opiPersonalStorage != null)
+                        if (pstStorage != null)
                         {
-                            opiPersonalStorage.Dispose();
+                            pstStorage.Dispose();
                         }
-                        hideTree.Nodes.RemoveByKey(fileNames);
+                        hideTree.Nodes.RemoveByKey(fileName);
                         if (ex.Message == "Unable to read beyond the end of the stream.")
                         {
-                            long counter1 = 0;
-                            while (!(counter1 > 4999999))
+                            long counter = 0;
+                            while (!(counter > 4999999))
                             {
                                 Application.DoEvents();
-                                counter1++;
+                                counter++;
                             }
                             Application.DoEvents();
                             MessageBox.Show("The file is highly corrupted.", "Zentedor PST Spliter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -247,12 +247,12 @@ namespace CyteDex
                 }
                 if (isAdded)
                     continue;
-                TreeNode corruptedTree = fldrList.Nodes.Add(treeFile.Text, treeFile.Text, 25, 25);
-                // The file node's tag is its file name. PrintNodesRecursive uses the ".pst"
+                TreeNode fileNode = fldrList.Nodes.Add(treeFile.Text, treeFile.Text, 25, 25);
+                // The file node's tag is its file name. addCheckedNodes uses the ".pst"
                 // extension of this tag to refill pstFiles.
-                corruptedTree.Tag = treeFile.Text;
-                corruptedTree.Checked = true;
-                PrintNodesRecursive1(treeFile);
+                fileNode.Tag = treeFile.Text;
+                fileNode.Checked = true;
+                addNodesRecursive(treeFile);
             }
             fldrList.Sort();
 
@@ -261,7 +261,7 @@ namespace CyteDex
         }
 
         //--------------- Copying all folders of a file from the hidden tree -------------------
-        public void PrintNodesRecursive1(TreeNode oParentNode)
+        public void addNodesRecursive(TreeNode oParentNode)
         {
             // File nodes are roots; a file path may hold "/" itself.
             if (oParentNode.Parent != null)
@@ -269,14 +269,14 @@ namespace CyteDex
                 nodeTag = oParentNode.Tag.ToString();
                 // The text before the last "/" is the parent node's key in fldrList. For example,
                 // "a.pst/Top/Inbox" gives the parent key "a.pst/Top" and the node text "Inbox".
-                string skey1 = oParentNode.FullPath.Substring(0, oParentNode.FullPath.LastIndexOf("/"));
-                string istring = oParentNode.FullPath.Substring(oParentNode.FullPath.LastIndexOf("/") + 1);
-                SearchAndAdd1(skey1, oParentNode.FullPath, istring, oParentNode.ImageIndex, oParentNode.ImageIndex);
+                string searchKey = oParentNode.FullPath.Substring(0, oParentNode.FullPath.LastIndexOf("/"));
+                string txtValue = oParentNode.FullPath.Substring(oParentNode.FullPath.LastIndexOf("/") + 1);
+                SearchAndAdd1(searchKey, oParentNode.FullPath, txtValue, oParentNode.ImageIndex, oParentNode.ImageIndex);
             }
 
             foreach (TreeNode oSubNode in oParentNode.Nodes)
             {
-                PrintNodesRecursive1(oSubNode);
+                addNodesRecursive(oSubNode);
             }
         }
 
@@ -553,7 +553,7 @@ namespace CyteDex
             for (int i = 0; i <= fldrList.Nodes.Count - 1; i++)
             {
                 TreeNode treenode = fldrList.Nodes[i];
-                PrintNodesRecursive(treenode);
+                addCheckedNodes(treenode);
             }
 
             // File nodes count as entries, so at least two tags are needed, such as one file and
@@ -631,7 +631,7 @@ namespace CyteDex
         /// Collects the tags of checked nodes in tree order, without duplicates. A checked child is
         /// collected even when its parent is unchecked.
         /// </summary>
-        public void PrintNodesRecursive(TreeNode oParentNode)
+        public void addCheckedNodes(TreeNode oParentNode)
         {
 
             if (oParentNode.Checked == true)
@@ -653,7 +653,7 @@ namespace CyteDex
             // Recursive Call for establish all Nodes in the tree.
             foreach (TreeNode oSubNode in oParentNode.Nodes)
             {
-                PrintNodesRecursive(oSubNode);
+                addCheckedNodes(oSubNode);
             }
         }
         //-------------------------------------------------End--------------------------------------------------

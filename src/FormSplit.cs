@@ -115,7 +115,7 @@ namespace CyteDex
                     for (int i = 0; i <= fldrList.Nodes.Count - 1; i++)
                     {
                         TreeNode oNode = fldrList.Nodes[i];
-                        PrintNodesRecursive(oNode);
+                        addCheckedNodes(oNode);
                     }
                     // The dialog only continues when more than one tag was collected. A checked
                     // file root counts as one entry by itself.
@@ -216,14 +216,14 @@ namespace CyteDex
         }
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog FBR = new FolderBrowserDialog();
-            FBR.Description = "Zentedor PST Splitter & Merger - Select Folder";
-            if (FBR.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            fbd.Description = "Zentedor PST Splitter & Merger - Select Folder";
+            if (fbd.ShowDialog() == DialogResult.OK)
             {
-                txtbDestPath.Text = FBR.SelectedPath;
+                txtbDestPath.Text = fbd.SelectedPath;
                 globalVarIGN.outputPath = txtbDestPath.Text;
             }
-            FBR.Dispose();
+            fbd.Dispose();
         }
         private void rdbMonth_CheckedChanged(object sender, EventArgs e)
         {
@@ -249,7 +249,7 @@ namespace CyteDex
         {
             this.Hide();
         }
-        public void PrintNodesRecursive(TreeNode oParentNode)
+        public void addCheckedNodes(TreeNode oParentNode)
         {
             if (oParentNode.Checked == true)
             {
@@ -269,7 +269,7 @@ namespace CyteDex
             }
             foreach (TreeNode oSubNode in oParentNode.Nodes)
             {
-                PrintNodesRecursive(oSubNode);
+                addCheckedNodes(oSubNode);
             }
         }
         public void fileAdding()
@@ -327,7 +327,7 @@ namespace CyteDex
                         ofileLenth = ofileLenth + 1;
 
                     }
-                    catch (Exception Exp)
+                    catch (Exception ex)
                     {
                         // The file is closed and its half-built node taken out. Failures are sorted
                         // by their message text; any other message is shown as it is, and the loop
@@ -335,9 +335,9 @@ namespace CyteDex
                         if (p != null)
                             p.Dispose();
                         hideTree.Nodes.RemoveByKey(path);
-                        if (Exp.Message == "Unable to read beyond the end of the stream.")
+                        if (ex.Message == "Unable to read beyond the end of the stream.")
                         {
-                            long i = new long();
+                            long i = 0;
                             while (i <= 4999999)
                             {
                                 Application.DoEvents();
@@ -346,13 +346,13 @@ namespace CyteDex
                             Application.DoEvents();
                             MessageBox.Show("The file is highly corrupted.", "Zentedor PST Spliter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
-                        else if (Exp.Message.Contains("because it is being used by another process") == true)
+                        else if (ex.Message.Contains("because it is being used by another process") == true)
                         {
                             MessageBox.Show("The file you added is being used by" + Environment.NewLine + "other application or in other location.", "Zentedor PST Spliter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else
                         {
-                            MessageBox.Show(Exp.Message);
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }
@@ -458,7 +458,7 @@ namespace CyteDex
                 if (fileFound == false)
                 {
                     // A file root's key, text and tag are all the file path. That makes it the
-                    // .pst entry that PrintNodesRecursive collects.
+                    // .pst entry that addCheckedNodes collects.
                     TreeNode tn = fldrList.Nodes.Add(node.Text, node.Text, 25, 25);
                     tn.Tag = node.Text;
                     tn.Checked = true;
@@ -467,13 +467,13 @@ namespace CyteDex
                 // Copying only happens for files whose root was newly added here.
                 if (fileFound == false)
                 {
-                    PrintNodesRecursive1(node);
+                    addNodesRecursive(node);
                 }
             }
             fldrList.Sort();
             fldrList.ExpandAll();
         }
-        public void PrintNodesRecursive1(TreeNode oParentNode)
+        public void addNodesRecursive(TreeNode oParentNode)
         {
             // Both trees use "/" as PathSeparator, and FullPath joins node texts. Only non-root
             // nodes are copied; a file path may hold "/" itself. Each copied node is keyed by its
@@ -490,7 +490,7 @@ namespace CyteDex
             foreach (TreeNode oSubNode in oParentNode.Nodes)
             {
 
-                PrintNodesRecursive1(oSubNode);
+                addNodesRecursive(oSubNode);
             }
         }
         public void SearchAndAdd1(string searchKey, string srchValue, string txtValue, int imgValue, int imageindex)

@@ -187,9 +187,9 @@ namespace CyteDex
             if (oParentNode.Parent != null)
             {
                 this.nodeTag = oParentNode.Tag.ToString();
-                string imow = oParentNode.FullPath.Substring(0, oParentNode.FullPath.LastIndexOf("/"));
-                string text = oParentNode.FullPath.Substring(oParentNode.FullPath.LastIndexOf("/") + 1);
-                this.SearchAndAdd1(imow, oParentNode.FullPath, text, oParentNode.ImageIndex, oParentNode.ImageIndex);
+                string searchKey = oParentNode.FullPath.Substring(0, oParentNode.FullPath.LastIndexOf("/"));
+                string txtValue = oParentNode.FullPath.Substring(oParentNode.FullPath.LastIndexOf("/") + 1);
+                this.SearchAndAdd1(searchKey, oParentNode.FullPath, txtValue, oParentNode.ImageIndex, oParentNode.ImageIndex);
             }
             foreach (TreeNode node in oParentNode.Nodes)
             {
@@ -640,10 +640,10 @@ namespace CyteDex
                         this.nodeTag = "/" + pstStorage.RootFolder.DisplayName;
                         this.SearchAndAdd(ofile, ofile + @"\" + pstStorage.RootFolder.DisplayName, pstStorage.RootFolder.DisplayName, 8, 8);
                         FolderInfoCollection folderInfoCollection = pstStorage.RootFolder.GetSubFolders();
-                        string text = ofile + @"\";
+                        string filePath = ofile + @"\";
                         this.ofileLenth++;
                         Application.DoEvents();
-                        this.addNodeTempList(folderInfoCollection, text);
+                        this.addNodeTempList(folderInfoCollection, filePath);
                         pstStorage.Dispose();
                         this.ofileLenth++;
                         this.ofileLenth++;
@@ -2173,9 +2173,9 @@ namespace CyteDex
             {
                 if (this.nodeTag.Contains("^"))
                 {
-                    string num = this.nodeTag.Substring(this.nodeTag.LastIndexOf("^") + 1);
-                    this.nodeTag = this.nodeTag.Replace("^" + num, "");
-                    this.myNodes = parentnode[0].Nodes.Add(srchValue, txtValue + " (" + num + ")", imgValue, imageindex);
+                    string itemCount = this.nodeTag.Substring(this.nodeTag.LastIndexOf("^") + 1);
+                    this.nodeTag = this.nodeTag.Replace("^" + itemCount, "");
+                    this.myNodes = parentnode[0].Nodes.Add(srchValue, txtValue + " (" + itemCount + ")", imgValue, imageindex);
                 }
                 else
                 {
