@@ -18,11 +18,11 @@ namespace CyteDex
     {
         int ofileLenth;
         int itemFound;
-        string nodeTag;
         /// <summary>
         /// Holds the tag for the next node that SearchAndAdd or SearchAndAdd1 creates. It must be
         /// set before each of those calls, because both read it instead of taking a parameter.
         /// </summary>
+        string nodeTag;
         TreeNode myNodes;
         public FormMerge()
         {
@@ -515,10 +515,10 @@ namespace CyteDex
                    
                     String uri = "https://outlook.office365.com/ews/exchange.asmx";
                     var domain = "";
-                    var UserName = txtbMailId.Text;
+                    var userName = txtbMailId.Text;
                     var password = txtbPassword.Text;
 
-                    NetworkCredential networkCredential = new NetworkCredential(UserName, password, domain);
+                    NetworkCredential networkCredential = new NetworkCredential(userName, password, domain);
                     // The connection state is checked first, so that a missing network is not
                     // reported as a bad user id or password.
                     bool status = checkNetConnection();
@@ -581,8 +581,7 @@ namespace CyteDex
         public static bool checkNetConnection()
         {
             int data;
-            bool status = InternetGetConnectedState(out data, 0);
-            return status;
+            return InternetGetConnectedState(out data, 0);
         }
       
 

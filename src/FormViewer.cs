@@ -574,18 +574,18 @@ namespace CyteDex
                             if (this.dgvMailDetails.Rows[i].Selected)
                             {
                                 // A row keeps the index of its item, so a sorted grid still shows the clicked one.
-                                int num3 = (int) this.dgvMailDetails.Rows[i].Tag;
+                                int itemIndex = (int) this.dgvMailDetails.Rows[i].Tag;
                                 if (this.fldrList.SelectedNode.ImageIndex == 9)
                                 {
-                                    this.displayCalendar(num3);
+                                    this.displayCalendar(itemIndex);
                                 }
                                 else if (this.fldrList.SelectedNode.ImageIndex == 10)
                                 {
-                                    this.displayContact(num3);
+                                    this.displayContact(itemIndex);
                                 }
                                 else
                                 {
-                                    this.displayMessage(num3);
+                                    this.displayMessage(itemIndex);
                                 }
                             }
                         }
@@ -794,7 +794,7 @@ namespace CyteDex
         private void FormViewer_Load(object sender, EventArgs e)
         {
             this.CenterScreen(this);
-            ((DataGridViewImageColumn) this.dgvMailDetails.Columns["Column3"]).DefaultCellStyle.NullValue = null;
+            this.dgvMailDetails.Columns["Column3"].DefaultCellStyle.NullValue = null;
             for (int x = 1; x <= (this.dgvMailDetails.ColumnCount - 1); x++)
             {
                 this.dgvMailDetails.Columns[x].ReadOnly = true;
@@ -826,7 +826,7 @@ namespace CyteDex
         {
             this.components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormViewer));
-            DataGridViewCellStyle Style9 = new DataGridViewCellStyle();
+            DataGridViewCellStyle columnHeadersStyle = new DataGridViewCellStyle();
             this.splitContainer1 = new SplitContainer();
             this.panelSidebutton = new Panel();
             this.btnContact = new Button();
@@ -1145,14 +1145,14 @@ namespace CyteDex
             this.dgvMailDetails.BackgroundColor = Color.WhiteSmoke;
             this.dgvMailDetails.BorderStyle = BorderStyle.None;
             this.dgvMailDetails.CellBorderStyle = DataGridViewCellBorderStyle.None;
-            Style9.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            Style9.BackColor = Color.FromArgb(0x8b, 0xd0, 0xe8);
-            Style9.Font = new Font("Sitka Small", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            Style9.ForeColor = Color.Black;
-            Style9.SelectionBackColor = Color.Silver;
-            Style9.SelectionForeColor = Color.DimGray;
-            Style9.WrapMode = DataGridViewTriState.True;
-            this.dgvMailDetails.ColumnHeadersDefaultCellStyle = Style9;
+            columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            columnHeadersStyle.BackColor = Color.FromArgb(0x8b, 0xd0, 0xe8);
+            columnHeadersStyle.Font = new Font("Sitka Small", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            columnHeadersStyle.ForeColor = Color.Black;
+            columnHeadersStyle.SelectionBackColor = Color.Silver;
+            columnHeadersStyle.SelectionForeColor = Color.DimGray;
+            columnHeadersStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvMailDetails.ColumnHeadersDefaultCellStyle = columnHeadersStyle;
             this.dgvMailDetails.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvMailDetails.Columns.AddRange(new DataGridViewColumn[] { this.Column2, this.Column3, this.Column4, this.Column5, this.Subject, this.Column7, this.Column8, this.Column9 });
             this.dgvMailDetails.EnableHeadersVisualStyles = false;
@@ -1984,7 +1984,7 @@ namespace CyteDex
                         MapiMessage mapMessage = this.pstStorage.ExtractMessage(messageInfo);
                         this.listMapimessage.Add(mapMessage);
                         this.fileSize = messageInfo.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetLong() / 0x400L;
-                        this.flags = (MapiMessageFlags) ((long) this.pstStorage.ExtractProperty(Convert.FromBase64String(messageInfo.EntryIdString), MapiPropertyTag.PR_MESSAGE_FLAGS).GetInt32());
+                        this.flags = (MapiMessageFlags) this.pstStorage.ExtractProperty(Convert.FromBase64String(messageInfo.EntryIdString), MapiPropertyTag.PR_MESSAGE_FLAGS).GetInt32();
                         if ((((long) this.flags) & 1L) == 1L)
                         {
                             if (mapMessage.Attachments.Count != 0)
