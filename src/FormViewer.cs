@@ -200,71 +200,71 @@ namespace CyteDex
         public void addNodeTempList(FolderInfoCollection folderInfoCollection, string filePath)
         {
             Application.DoEvents();
-            foreach (FolderInfo NfolderInfo in folderInfoCollection)
+            foreach (FolderInfo folderInfo in folderInfoCollection)
             {
                 Application.DoEvents();
                 string newFilePath = null;
-                this.itemFound = NfolderInfo.ContentCount;
+                this.itemFound = folderInfo.ContentCount;
                 if (this.itemFound > 0)
                 {
-                    this.nodeTag = NfolderInfo.RetrieveFullPath().Replace(@"\", "/") + "^" + this.itemFound;
+                    this.nodeTag = folderInfo.RetrieveFullPath().Replace(@"\", "/") + "^" + this.itemFound;
                 }
                 else
                 {
-                    this.nodeTag = NfolderInfo.RetrieveFullPath().Replace(@"\", "/");
+                    this.nodeTag = folderInfo.RetrieveFullPath().Replace(@"\", "/");
                 }
-                if (NfolderInfo.RetrieveFullPath().Contains(@"\"))
+                if (folderInfo.RetrieveFullPath().Contains(@"\"))
                 {
-                    newFilePath = filePath + NfolderInfo.RetrieveFullPath().Substring(0, NfolderInfo.RetrieveFullPath().LastIndexOf(@"\"));
-                }
-                else
-                {
-                    newFilePath = filePath + NfolderInfo.RetrieveFullPath();
-                }
-                if (NfolderInfo.DisplayName == "Sent Items")
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 5, 5);
-                }
-                else if (NfolderInfo.DisplayName == "Deleted Items")
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 6, 6);
-                }
-                else if (NfolderInfo.DisplayName == "Inbox")
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 3, 3);
-                }
-                else if (NfolderInfo.DisplayName == "Drafts")
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 4, 4);
-                }
-                else if ((newFilePath + @"\" + NfolderInfo.DisplayName).Contains("Calendar"))
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 9, 9);
-                }
-                else if ((newFilePath + @"\" + NfolderInfo.DisplayName).Contains("Contacts"))
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 10, 10);
-                }
-                else if ((newFilePath + @"\" + NfolderInfo.DisplayName).Contains("Tasks"))
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 0x17, 0x17);
-                }
-                else if ((newFilePath + @"\" + NfolderInfo.DisplayName).Contains("Journal"))
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 0x16, 0x16);
-                }
-                else if ((newFilePath + @"\" + NfolderInfo.DisplayName).Contains("Notes"))
-                {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 0x18, 0x18);
+                    newFilePath = filePath + folderInfo.RetrieveFullPath().Substring(0, folderInfo.RetrieveFullPath().LastIndexOf(@"\"));
                 }
                 else
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + NfolderInfo.DisplayName, NfolderInfo.DisplayName, 2, 2);
+                    newFilePath = filePath + folderInfo.RetrieveFullPath();
+                }
+                if (folderInfo.DisplayName == "Sent Items")
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 5, 5);
+                }
+                else if (folderInfo.DisplayName == "Deleted Items")
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 6, 6);
+                }
+                else if (folderInfo.DisplayName == "Inbox")
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 3, 3);
+                }
+                else if (folderInfo.DisplayName == "Drafts")
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 4, 4);
+                }
+                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Calendar"))
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 9, 9);
+                }
+                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Contacts"))
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 10, 10);
+                }
+                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Tasks"))
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x17, 0x17);
+                }
+                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Journal"))
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x16, 0x16);
+                }
+                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Notes"))
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x18, 0x18);
+                }
+                else
+                {
+                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 2, 2);
                 }
                 Application.DoEvents();
-                if (NfolderInfo.HasSubFolders)
+                if (folderInfo.HasSubFolders)
                 {
-                    FolderInfoCollection subfolder = NfolderInfo.GetSubFolders();
+                    FolderInfoCollection subfolder = folderInfo.GetSubFolders();
                     this.addNodeTempList(subfolder, filePath);
                 }
             }
