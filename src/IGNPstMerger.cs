@@ -932,7 +932,7 @@ namespace CyteDex
                                                 {
                                                     if (globalVarIGN.removeDuplicates)
                                                     {
-                                                        int messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
+                                                        messageSize = mapiMessage.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetInt32();
                                                         messageIndex = listMessageSize.IndexOf(messageSize);
                                                         if (messageIndex == -1)
                                                         {
