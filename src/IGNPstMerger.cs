@@ -729,12 +729,11 @@ namespace CyteDex
                                                 // calls, and only mail goes through the size check.
                                                 if (folderInfo.DisplayName.Contains("Contact"))
                                                 {
-                                                    // Contacts are created with no folder argument,
-                                                    // unlike appointments and tasks, which go to
+                                                    // Contacts, like appointments and tasks, go to
                                                     // newFolderInfo.
                                                     mapiContact = (MapiContact)mapiMessage.ToMapiMessageItem();
                                                     newContact = (Contact)mapiContact;
-                                                    globalVarIGN.iewClient.CreateContact(newContact);
+                                                    globalVarIGN.iewClient.CreateContact(newFolderInfo.Uri, newContact);
                                                 }
                                                 else if (folderInfo.DisplayName.Contains("Calendar"))
                                                 {
@@ -831,7 +830,7 @@ namespace CyteDex
                                                 {
                                                     mapiContact = (MapiContact)mapiMessage.ToMapiMessageItem();
                                                     newContact = (Contact)mapiContact;
-                                                    globalVarIGN.iewClient.CreateContact(newContact);
+                                                    globalVarIGN.iewClient.CreateContact(newFolderInfo.Uri, newContact);
                                                 }
                                                 else if (folderInfo.DisplayName.Contains("Calendar"))
                                                 {
@@ -916,7 +915,7 @@ namespace CyteDex
                                                 {
                                                     mapiContact = (MapiContact)mapiMessage.ToMapiMessageItem();
                                                     newContact = (Contact)mapiContact;
-                                                    globalVarIGN.iewClient.CreateContact(newContact);
+                                                    globalVarIGN.iewClient.CreateContact(newFolderInfo.Uri, newContact);
                                                 }
                                                 else if (folderInfo.DisplayName.Contains("Calendar"))
                                                 {

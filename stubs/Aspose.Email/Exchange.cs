@@ -67,7 +67,7 @@ namespace Aspose.Email.Clients.Exchange.WebService
         ExchangeMessageInfoCollection ListMessages(string folderUri);
         ExchangeMessageInfoCollection ListMessages(string folderUri, MailQuery query);
         void AppendMessage(string folderUri, MapiMessage message, bool markAsSent);
-        void CreateContact(Contact contact);
+        void CreateContact(string folderUri, Contact contact);
         void CreateAppointment(MapiCalendar appointment, string folderUri);
         void CreateTask(string folderUri, MapiTask task);
     }
@@ -139,11 +139,9 @@ namespace Aspose.Email.Clients.Exchange.WebService
             Folder(folderUri).AddMessage(message);
         }
 
-        // Contacts go to the mailbox's Contacts folder, made when it is missing.
-        public void CreateContact(Contact contact)
+        public void CreateContact(string folderUri, Contact contact)
         {
-            FolderInfo contacts = mailbox.RootFolder.GetSubFolder("Contacts") ?? mailbox.RootFolder.AddSubFolder("Contacts", "IPF.Contact");
-            contacts.AddMessage(contact.MapiContact.Message);
+            Folder(folderUri).AddMessage(contact.MapiContact.Message);
         }
 
         public void CreateAppointment(MapiCalendar appointment, string folderUri)

@@ -163,9 +163,8 @@ namespace CyteDex.Tests
             Assert.Null(MergeForm("rdbJoin365", "", "user@example.com", "secret"));
             Helpers.Run(IGNPstMerger.readPstFile);
 
-            // Contacts go to the mailbox's own Contacts folder, which takes no folder argument.
             Assert.Equal("a: \na/Personal Folders: \na/Personal Folders/Inbox: a1\na/Personal Folders/Inbox/Work: a2\n" +
-                "a/Personal Folders/Contacts: \na/Personal Folders/Calendar: Meeting\nContacts: Alice\n" +
+                "a/Personal Folders/Contacts: Alice\na/Personal Folders/Calendar: Meeting\n" +
                 "b: \nb/Outlook Data: \nb/Outlook Data/Inbox: b1\nb/Outlook Data/Sent Items: b2",
                 Helpers.Describe(Path.Combine(folder, "user@example.com.pst")));
         }
