@@ -131,8 +131,6 @@ namespace CyteDex
                 pstFileName = Path.GetFileNameWithoutExtension(pstFile);
                 rootFolderName = pstStorage.RootFolder.DisplayName;
 
-                FolderInfoCollection subFolders;
-
                 if (globalVarIGN.merge365)
                 {
                     if (globalVarIGN.joinFile)
@@ -180,8 +178,7 @@ namespace CyteDex
                 }
 
                 // Merging starts at the root's direct subfolders and recurses from there.
-                subFolders = pstStorage.RootFolder.GetSubFolders();
-                MergePstFile(subFolders);
+                MergePstFile(pstStorage.RootFolder.GetSubFolders());
                 streamWriter.WriteLine("Ending Time :\t" + DateTime.Now.TimeOfDay.ToString().Substring(0, DateTime.Now.TimeOfDay.ToString().LastIndexOf(".")));
                 // Each source is closed once it is merged.
                 pstStorage.Dispose();
@@ -392,7 +389,7 @@ namespace CyteDex
                                                     targetFolder.AddMessage(mapiMessage);
                                                 }
                                             }
-                                            catch (Exception ex)
+                                            catch
                                             {
                                             }
 
@@ -414,11 +411,8 @@ namespace CyteDex
                                 {
                                     // The range runs from the chosen month date up to the start of
                                     // tomorrow, so items sent today are included.
-                                    DateTime systemDate = DateTime.Now;
-                                    systemDate = systemDate.Date;
-                                    DateTime tomorrow = systemDate.AddDays(1);
                                     queryBuilder.SentDate.Since(globalVarIGN.mergeMonth.Date);
-                                    queryBuilder.SentDate.Before(tomorrow.Date);
+                                    queryBuilder.SentDate.Before(DateTime.Now.Date.AddDays(1));
 
                                     // Only items whose sent date falls in the range are fetched,
                                     // in one query without paging, and the progress maximum is the
@@ -473,7 +467,7 @@ namespace CyteDex
                                             globalVarIGN.folderItem = targetFolder.ContentCount;
                                             globalVarIGN.totalItem++;
                                         }
-                                        catch (Exception ex)
+                                        catch
                                         {
                                         }
                                     }
@@ -535,7 +529,7 @@ namespace CyteDex
                                             globalVarIGN.folderItem = targetFolder.ContentCount;
                                             globalVarIGN.totalItem++;
                                         }
-                                        catch (Exception ex)
+                                        catch
                                         {
                                         }
                                     }
@@ -770,7 +764,7 @@ namespace CyteDex
                                                     }
                                                 }
                                             }
-                                            catch (Exception ex)
+                                            catch
                                             {
                                             }
                                             // Each extracted message is disposed after upload so
@@ -795,11 +789,8 @@ namespace CyteDex
                                 {
                                     try
                                     {
-                                        DateTime systemDate = DateTime.Now;
-                                        systemDate = systemDate.Date;
-                                        DateTime tomorrow = systemDate.AddDays(1);
                                         queryBuilder.SentDate.Since(globalVarIGN.mergeMonth.Date);
-                                        queryBuilder.SentDate.Before(tomorrow.Date);
+                                        queryBuilder.SentDate.Before(DateTime.Now.Date.AddDays(1));
 
                                         messageInfoCollection = folderInfo.GetContents(queryBuilder.GetQuery());
 
@@ -864,7 +855,7 @@ namespace CyteDex
                                                     }
                                                 }
                                             }
-                                            catch (Exception ex)
+                                            catch
                                             {
                                             }
 
@@ -949,7 +940,7 @@ namespace CyteDex
                                                     }
                                                 }
                                             }
-                                            catch (Exception ex)
+                                            catch
                                             {
                                             }
                                             mailCount++;
@@ -977,8 +968,7 @@ namespace CyteDex
                 // folder deep in the tree is still reached.
                 if (folderInfo.HasSubFolders)
                 {
-                    FolderInfoCollection subFolders = folderInfo.GetSubFolders();
-                    MergePstFile(subFolders);
+                    MergePstFile(folderInfo.GetSubFolders());
                 }
             }
         }
@@ -1111,7 +1101,7 @@ namespace CyteDex
 
                 for (int segment = 0; segment < folderPath.Length; segment++)
                 {
-                    string fPath = folderPath[segment];
+                    string folderName = folderPath[segment];
                     while (globalVarIGN.pauseSplit)
                     {
                         System.Windows.Forms.Application.DoEvents();
@@ -1121,63 +1111,63 @@ namespace CyteDex
                     // one named as the first, are looked up under the folder reached so far.
                     if (segment == 0)
                     {
-                        targetFolder = newpstStorage.RootFolder.GetSubFolder(fPath, true);
+                        targetFolder = newpstStorage.RootFolder.GetSubFolder(folderName, true);
                         if (targetFolder == null)
                         {
-                            if (fPath.Contains("Contact"))
+                            if (folderName.Contains("Contact"))
                             {
-                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Contact");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folderName, "IPF.Contact");
                             }
-                            else if (fPath.Contains("Calendar"))
+                            else if (folderName.Contains("Calendar"))
                             {
-                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Appointment");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folderName, "IPF.Appointment");
                             }
-                            else if (fPath.Contains("Task"))
+                            else if (folderName.Contains("Task"))
                             {
-                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Task");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folderName, "IPF.Task");
                             }
-                            else if (fPath.Contains("Notes"))
+                            else if (folderName.Contains("Notes"))
                             {
-                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Notes");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folderName, "IPF.Notes");
                             }
-                            else if (fPath.Contains("Journal"))
+                            else if (folderName.Contains("Journal"))
                             {
-                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath, "IPF.Journal");
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folderName, "IPF.Journal");
                             }
                             else
                             {
-                                targetFolder = newpstStorage.RootFolder.AddSubFolder(fPath);
+                                targetFolder = newpstStorage.RootFolder.AddSubFolder(folderName);
                             }
                         }
                     }
                     else
                     {
-                        folderInfo = targetFolder.GetSubFolder(fPath, true);
+                        folderInfo = targetFolder.GetSubFolder(folderName, true);
                         if (folderInfo == null)
                         {
-                            if (fPath.Contains("Contact"))
+                            if (folderName.Contains("Contact"))
                             {
-                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Contact");
+                                targetFolder = targetFolder.AddSubFolder(folderName, "IPF.Contact");
                             }
-                            else if (fPath.Contains("Calendar"))
+                            else if (folderName.Contains("Calendar"))
                             {
-                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Appointment");
+                                targetFolder = targetFolder.AddSubFolder(folderName, "IPF.Appointment");
                             }
-                            else if (fPath.Contains("Task"))
+                            else if (folderName.Contains("Task"))
                             {
-                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Task");
+                                targetFolder = targetFolder.AddSubFolder(folderName, "IPF.Task");
                             }
-                            else if (fPath.Contains("Notes"))
+                            else if (folderName.Contains("Notes"))
                             {
-                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Notes");
+                                targetFolder = targetFolder.AddSubFolder(folderName, "IPF.Notes");
                             }
-                            else if (fPath.Contains("Journal"))
+                            else if (folderName.Contains("Journal"))
                             {
-                                targetFolder = targetFolder.AddSubFolder(fPath, "IPF.Journal");
+                                targetFolder = targetFolder.AddSubFolder(folderName, "IPF.Journal");
                             }
                             else
                             {
-                                targetFolder = targetFolder.AddSubFolder(fPath);
+                                targetFolder = targetFolder.AddSubFolder(folderName);
                             }
                         }
                         else

@@ -141,7 +141,7 @@ namespace CyteDex
                 queryBuilder.SentDate.Since(globalVarIGN.splitMonth.Date);
                 // The upper bound is tomorrow's date, so messages sent today fall inside the
                 // range.
-                queryBuilder.SentDate.Before(DateTime.Now.Date.AddDays(1).Date);
+                queryBuilder.SentDate.Before(DateTime.Now.Date.AddDays(1));
                 messageInfoColl = myfolderinfo.GetContents(queryBuilder.GetQuery());
                 mailCount = 0;
                 globalVarIGN.itemcount = 0;
@@ -178,8 +178,7 @@ namespace CyteDex
                 // walk in the same order as the source tree.
                 if (myfolderinfo.HasSubFolders)
                 { 
-                    FolderInfoCollection folderinfocolle= myfolderinfo.GetSubFolders();
-                    splitByDateMonth(folderinfocolle);
+                    splitByDateMonth(myfolderinfo.GetSubFolders());
                 }
                 
              
@@ -228,8 +227,7 @@ namespace CyteDex
                 }
                 if (myfolderinfo.HasSubFolders)
                 {
-                    FolderInfoCollection folderinfocolle = myfolderinfo.GetSubFolders();
-                    splitByDateBetween(folderinfocolle);
+                    splitByDateBetween(myfolderinfo.GetSubFolders());
                 }
             }
         }
@@ -297,7 +295,7 @@ namespace CyteDex
                                 fileSize = Convert.ToDouble(globalVarIGN.splitSize.Replace(" MB", "")) * 1024 * 1024;
                             else if (globalVarIGN.splitSize.Contains("GB"))
                                 fileSize = Convert.ToDouble(globalVarIGN.splitSize.Replace(" GB", "")) * 1024 * 1024 * 1024;
-                            if (Convert.ToDouble(pstFileInfo.Length) >= fileSize)
+                            if (pstFileInfo.Length >= fileSize)
                             {
                                 // Removes any earlier "(n)" suffix before adding the next counter.
                                 // For example, "archive(0)" becomes "archive(1)". fileNameCounter
@@ -327,8 +325,7 @@ namespace CyteDex
               streamWriter.WriteLine("Items Split :\t" + mailCount);
               if (myfolderinfo.HasSubFolders)
               {
-                  FolderInfoCollection folderinfocolle = myfolderinfo.GetSubFolders();
-                  splitBySize(folderinfocolle);
+                  splitBySize(myfolderinfo.GetSubFolders());
               }
             }
         }
@@ -375,8 +372,7 @@ namespace CyteDex
                 }
                 if (myfolderinfo.HasSubFolders)
                 {
-                    FolderInfoCollection folderinfocolle = myfolderinfo.GetSubFolders();
-                    splitByMailId(folderinfocolle);
+                    splitByMailId(myfolderinfo.GetSubFolders());
                 }
             }
         }
@@ -463,8 +459,7 @@ namespace CyteDex
                 }
                 if (myfolderinfo.HasSubFolders)
                 {
-                    FolderInfoCollection folderinfocolle = myfolderinfo.GetSubFolders();
-                    splitByFolder(folderinfocolle);
+                    splitByFolder(myfolderinfo.GetSubFolders());
                 }
             }
         }
