@@ -23,7 +23,7 @@ namespace CyteDex
         /// set before each of those calls, because both read it instead of taking a parameter.
         /// </summary>
         string nodeTag;
-        TreeNode myNodes;
+        TreeNode newNode;
         public FormMerge()
         {
             InitializeComponent();
@@ -49,7 +49,7 @@ namespace CyteDex
         public void fileAdding()
         {
             List<string> fileAdd = new List<string>();
-            foreach (var entry in globalVarIGN.pstFiles)
+            foreach (var file in globalVarIGN.pstFiles)
             {
                 bool isFound = false;
                 foreach (TreeNode node in fldrList.Nodes)
@@ -57,19 +57,19 @@ namespace CyteDex
                     // DoEvents keeps the form responsive while large archives are read. It also
                     // lets other UI events run in the middle of this method.
                     Application.DoEvents();
-                    if (node.Text == entry)
+                    if (node.Text == file)
                     {
                         isFound = true;
                     }
                 }
                 if (!isFound)
                 {
-                    fileAdd.Add(entry);
+                    fileAdd.Add(file);
                 }
             }
             if (fileAdd.Count > 0)
             {
-                TreeNode treeNode = null;
+                TreeNode fileNode = null;
                 Application.DoEvents();
                 foreach (var fileName in fileAdd)
                 {
@@ -82,8 +82,8 @@ namespace CyteDex
                         pstStorage = PersonalStorage.FromFile(fileName);
                         // The file node uses the file name as both key and text. Its children are
                         // found later by searching for that key.
-                        treeNode = hideTree.Nodes.Add(fileName, fileName, 25, 25);
-                        treeNode.Checked = true;
+                        fileNode = hideTree.Nodes.Add(fileName, fileName, 25, 25);
+                        fileNode.Checked = true;
                         Application.DoEvents();
                         // nodeTag must be set before SearchAndAdd, which stores it as the new
                         // node's tag.
@@ -91,11 +91,11 @@ namespace CyteDex
                         // The root folder is added under the file node with key "file\rootName".
                         // Subfolder keys are built from the file path in addFolder.
                         SearchAndAdd(fileName, fileName + "\\" + pstStorage.RootFolder.DisplayName, pstStorage.RootFolder.DisplayName, 8, 8);
-                        var myNewSubFolders = pstStorage.RootFolder.GetSubFolders();
+                        var subFolderCollection = pstStorage.RootFolder.GetSubFolders();
                         string filePath = fileName + "\\";
                         ofileLenth++;
                         Application.DoEvents();
-                        addFolder(myNewSubFolders, filePath);
+                        addFolder(subFolderCollection, filePath);
                         pstStorage.Dispose();
 
                         ofileLenth++;
@@ -150,7 +150,7 @@ namespace CyteDex
             foreach (var folderInfo in folderInfoCollection)
             {
                 Application.DoEvents();
-                string sKey = null;
+                string parentKey = null;
                 // A nonzero item count is appended to the tag after "^". SearchAndAdd1 later
                 // strips it and shows it in the node text.
                 itemFound = folderInfo.ContentCount;
@@ -165,11 +165,11 @@ namespace CyteDex
 
                 if (folderInfo.RetrieveFullPath().Contains(@"\"))
                 {
-                    sKey = filePath + folderInfo.RetrieveFullPath().Substring(0, folderInfo.RetrieveFullPath().LastIndexOf("\\"));
+                    parentKey = filePath + folderInfo.RetrieveFullPath().Substring(0, folderInfo.RetrieveFullPath().LastIndexOf("\\"));
                 }
                 else
                 {
-                    sKey = filePath + folderInfo.RetrieveFullPath();
+                    parentKey = filePath + folderInfo.RetrieveFullPath();
                 }
 
                 // Image indexes refer to imageList1: 5 sent, 6 trash, 3 inbox, 4 drafts, 9
@@ -178,52 +178,51 @@ namespace CyteDex
                 // below a "Calendar" folder also gets the calendar image.
                 if (folderInfo.DisplayName == "Sent Items")
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 5, 5);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 5, 5);
                 }
                 else if (folderInfo.DisplayName == "Deleted Items")
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 6, 6);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 6, 6);
                 }
                 else if (folderInfo.DisplayName == "Inbox")
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 3, 3);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 3, 3);
                 }
                 else if (folderInfo.DisplayName == "Drafts")
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 4, 4);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 4, 4);
                 }
-                else if ((sKey + "\\" + folderInfo.DisplayName).Contains("Calendar"))
+                else if ((parentKey + "\\" + folderInfo.DisplayName).Contains("Calendar"))
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 9, 9);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 9, 9);
                 }
-                else if ((sKey + "\\" + folderInfo.DisplayName).Contains("Contacts"))
+                else if ((parentKey + "\\" + folderInfo.DisplayName).Contains("Contacts"))
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 10, 10);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 10, 10);
                 }
-                else if ((sKey + "\\" + folderInfo.DisplayName).Contains("Tasks"))
+                else if ((parentKey + "\\" + folderInfo.DisplayName).Contains("Tasks"))
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 23, 23);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 23, 23);
                 }
-                else if ((sKey + "\\" + folderInfo.DisplayName).Contains("Journal"))
+                else if ((parentKey + "\\" + folderInfo.DisplayName).Contains("Journal"))
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 22, 22);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 22, 22);
                 }
-                else if ((sKey + "\\" + folderInfo.DisplayName).Contains("Notes"))
+                else if ((parentKey + "\\" + folderInfo.DisplayName).Contains("Notes"))
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 24, 24);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 24, 24);
                 }
                 else
                 {
-                    SearchAndAdd(sKey, sKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 2, 2);
+                    SearchAndAdd(parentKey, parentKey + "\\" + folderInfo.DisplayName, folderInfo.DisplayName, 2, 2);
                 }
 
                 Application.DoEvents();
                 if (folderInfo.HasSubFolders)
                 {
-                    var folderInfoCollectionSub = folderInfo.GetSubFolders();
                     // filePath is passed unchanged because the parent key is rebuilt from each
                     // folder's own full path.
-                    addFolder(folderInfoCollectionSub, filePath);
+                    addFolder(folderInfo.GetSubFolders(), filePath);
                 }
             }
         }
@@ -292,16 +291,16 @@ namespace CyteDex
                 // selectedFolders.
                 if (nodeTag.Contains("^"))
                 {
-                    string folderItemCnt = nodeTag.Substring(nodeTag.LastIndexOf("^") + 1);
-                    nodeTag = nodeTag.Replace("^" + folderItemCnt, "");
-                    myNodes = treeNodes[0].Nodes.Add(srchValue, txtValue + " (" + folderItemCnt + ")", imgValue, imageindex);
+                    string itemCount = nodeTag.Substring(nodeTag.LastIndexOf("^") + 1);
+                    nodeTag = nodeTag.Replace("^" + itemCount, "");
+                    newNode = treeNodes[0].Nodes.Add(srchValue, txtValue + " (" + itemCount + ")", imgValue, imageindex);
                 }
                 else
                 {
-                    myNodes = treeNodes[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
+                    newNode = treeNodes[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
                 }
-                myNodes.Tag = nodeTag;
-                myNodes.Checked = true;
+                newNode.Tag = nodeTag;
+                newNode.Checked = true;
             }
         }
 
@@ -594,9 +593,9 @@ namespace CyteDex
             {
                 if (!treeNodes[0].Nodes.ContainsKey(srchValue))
                 {                   
-                        myNodes = treeNodes[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
-                        myNodes.Tag = nodeTag;
-                        myNodes.Checked = true;                  
+                        newNode = treeNodes[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
+                        newNode.Tag = nodeTag;
+                        newNode.Checked = true;                  
                 }
             }
         }
@@ -604,24 +603,24 @@ namespace CyteDex
         private void fldrList_AfterCheck(object sender, TreeViewEventArgs e)
         {
             // Changes made from code report TreeViewAction.Unknown. Because of this, the Checked
-            // changes made in CheckallChildNodes do not start this cascade again for each child.
+            // changes made in CheckAllChildNodes do not start this cascade again for each child.
             if (e.Action != TreeViewAction.Unknown)
             {
                 if (e.Node.Nodes.Count > 0)
                 {
-                    CheckallChildNodes(e.Node, e.Node.Checked);
+                    CheckAllChildNodes(e.Node, e.Node.Checked);
                 }
             }
         }
-        public static void CheckallChildNodes(TreeNode treeNode, bool nodeChecked)
+        public static void CheckAllChildNodes(TreeNode treeNode, bool nodeChecked)
         {
             foreach (TreeNode node in treeNode.Nodes)
             {
                 node.Checked = nodeChecked;
                 if (node.Nodes.Count > 0)
                 {
-                    // If the current node has child nodes, call the CheckallChildNodes method recursively.
-                    CheckallChildNodes(node, nodeChecked);
+                    // If the current node has child nodes, call the CheckAllChildNodes method recursively.
+                    CheckAllChildNodes(node, nodeChecked);
                 }
             }
         }

@@ -10,7 +10,7 @@ namespace CyteDex
         private int ofileLenth;
         private int itemFound;
         string nodeTag;
-        TreeNode myNodes = null;
+        TreeNode newNode = null;
         public FormSplit()
         {
             InitializeComponent();
@@ -294,35 +294,35 @@ namespace CyteDex
             }
             if (fileAdd.Count > 0)
             {
-                TreeNode ParentNode = null;
+                TreeNode fileNode = null;
                 Application.DoEvents();
-                foreach (string path in fileAdd)
+                foreach (string fileName in fileAdd)
                 {
                     Application.DoEvents();
-                    Aspose.Email.Storage.Pst.PersonalStorage p = null;
+                    Aspose.Email.Storage.Pst.PersonalStorage pstStorage = null;
                     try
                     {
                         Aspose.Email.License license = new Aspose.Email.License();
                         license.SetLicense("Aspose.Email.lic");
 
-                        p = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(path);
+                        pstStorage = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(fileName);
                         // In hideTree each node's key is the full backslash path it was built
                         // from: the file path, then "\", then folder names. SearchAndAdd finds
                         // parents by that key.
-                        ParentNode = hideTree.Nodes.Add(path, path, 25, 25);
-                        ParentNode.Checked = true;
+                        fileNode = hideTree.Nodes.Add(fileName, fileName, 25, 25);
+                        fileNode.Checked = true;
                         Application.DoEvents();
                         // nodeTag is a shared field that SearchAndAdd reads as the tag for the
                         // node it creates. It has to be set right before each call.
-                        nodeTag = "/" + p.RootFolder.DisplayName;
-                        SearchAndAdd(path, path + @"\" + p.RootFolder.DisplayName, p.RootFolder.DisplayName, 8, 8);
-                        Aspose.Email.Storage.Pst.FolderInfoCollection subFolderCollection = p.RootFolder.GetSubFolders();
+                        nodeTag = "/" + pstStorage.RootFolder.DisplayName;
+                        SearchAndAdd(fileName, fileName + @"\" + pstStorage.RootFolder.DisplayName, pstStorage.RootFolder.DisplayName, 8, 8);
+                        Aspose.Email.Storage.Pst.FolderInfoCollection subFolderCollection = pstStorage.RootFolder.GetSubFolders();
 
-                        string filePath = path + @"\";
+                        string filePath = fileName + @"\";
                         ofileLenth = ofileLenth + 1;
                         Application.DoEvents();
                         addFolder(subFolderCollection, filePath);
-                        p.Dispose();
+                        pstStorage.Dispose();
                         ofileLenth = ofileLenth + 1;
                         ofileLenth = ofileLenth + 1;
 
@@ -332,9 +332,9 @@ namespace CyteDex
                         // The file is closed and its half-built node taken out. Failures are sorted
                         // by their message text; any other message is shown as it is, and the loop
                         // goes on to the next path.
-                        if (p != null)
-                            p.Dispose();
-                        hideTree.Nodes.RemoveByKey(path);
+                        if (pstStorage != null)
+                            pstStorage.Dispose();
+                        hideTree.Nodes.RemoveByKey(fileName);
                         if (ex.Message == "Unable to read beyond the end of the stream.")
                         {
                             long i = 0;
@@ -367,7 +367,7 @@ namespace CyteDex
             foreach (Aspose.Email.Storage.Pst.FolderInfo folder in folderInfoCollection)
             {
                 Application.DoEvents();
-                string sModifiedPath = null;
+                string parentKey = null;
                 itemFound = folder.ContentCount;
                 if (itemFound > 0)
                 {
@@ -384,62 +384,61 @@ namespace CyteDex
                     // The parent key is the file path plus the folder path without its last
                     // segment. For C:\a.pst and "Top\Inbox" that is "C:\a.pst\Top", and the new
                     // node's key is "C:\a.pst\Top\Inbox".
-                    sModifiedPath = filePath + folder.RetrieveFullPath().Substring(0, folder.RetrieveFullPath().LastIndexOf("\\"));
+                    parentKey = filePath + folder.RetrieveFullPath().Substring(0, folder.RetrieveFullPath().LastIndexOf("\\"));
                 }
                 else
                 {
-                    sModifiedPath = filePath + folder.RetrieveFullPath();
+                    parentKey = filePath + folder.RetrieveFullPath();
                 }
                 // Exact display names are tested first. The later tests look for a substring
                 // anywhere in the whole path, so a subfolder under "Calendar" also gets the
                 // calendar icon. The numbers are positions in imageList1.
                 if (folder.DisplayName == "Sent Items")
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 5, 5);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 5, 5);
                 }
                 else if (folder.DisplayName == "Deleted Items")
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 6, 6);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 6, 6);
                 }
                 else if (folder.DisplayName == "Inbox")
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 3, 3);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 3, 3);
                 }
                 else if (folder.DisplayName == "Drafts")
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 4, 4);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 4, 4);
                 }
-                else if ((sModifiedPath + @"\" + folder.DisplayName).Contains("Calendar") == true)
+                else if ((parentKey + @"\" + folder.DisplayName).Contains("Calendar") == true)
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 9, 9);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 9, 9);
                 }
-                else if ((sModifiedPath + @"\" + folder.DisplayName).Contains("Contacts") == true)
+                else if ((parentKey + @"\" + folder.DisplayName).Contains("Contacts") == true)
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 10, 10);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 10, 10);
                 }
-                else if ((sModifiedPath + @"\" + folder.DisplayName).Contains("Tasks") == true)
+                else if ((parentKey + @"\" + folder.DisplayName).Contains("Tasks") == true)
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 23, 23);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 23, 23);
                 }
-                else if ((sModifiedPath + @"\" + folder.DisplayName).Contains("Journal") == true)
+                else if ((parentKey + @"\" + folder.DisplayName).Contains("Journal") == true)
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 22, 22);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 22, 22);
                 }
-                else if ((sModifiedPath + @"\" + folder.DisplayName).Contains("Notes") == true)
+                else if ((parentKey + @"\" + folder.DisplayName).Contains("Notes") == true)
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 24, 24);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 24, 24);
                 }
                 else
                 {
-                    SearchAndAdd(sModifiedPath, sModifiedPath + @"\" + folder.DisplayName, folder.DisplayName, 2, 2);
+                    SearchAndAdd(parentKey, parentKey + @"\" + folder.DisplayName, folder.DisplayName, 2, 2);
                 }
                 Application.DoEvents();
                 // Children are added only after their parent node exists. SearchAndAdd drops any
                 // node whose parent key it cannot find.
                 if (folder.HasSubFolders == true)
                 {
-                    Aspose.Email.Storage.Pst.FolderInfoCollection subFolderCollection = folder.GetSubFolders();
-                    addFolder(subFolderCollection, filePath);
+                    addFolder(folder.GetSubFolders(), filePath);
                 }
             }
         }
@@ -506,20 +505,20 @@ namespace CyteDex
                 {
                     string itemCount = nodeTag.Substring(nodeTag.LastIndexOf("^") + 1);
                     nodeTag = nodeTag.Replace("^" + itemCount, "");
-                    myNodes = nodeFound[0].Nodes.Add(srchValue, txtValue + " (" + itemCount + ")", imgValue, imageindex);
+                    newNode = nodeFound[0].Nodes.Add(srchValue, txtValue + " (" + itemCount + ")", imgValue, imageindex);
                 }
                 else
                 {
-                    myNodes = nodeFound[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
+                    newNode = nodeFound[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
                 }
-                myNodes.Tag = nodeTag;
-                myNodes.Checked = true;
+                newNode.Tag = nodeTag;
+                newNode.Checked = true;
             }
         }
         private void fldrList_AfterCheck(object sender, TreeViewEventArgs e)
         {
             // Setting Checked from code raises AfterCheck with the action Unknown. Skipping those
-            // keeps the cascade from firing again for every child, because CheckallChildNodes
+            // keeps the cascade from firing again for every child, because CheckAllChildNodes
             // already walks the whole subtree.
             if (e.Action != TreeViewAction.Unknown)
             {
@@ -527,19 +526,19 @@ namespace CyteDex
                 {
                     /* Calls the CheckAllChildNodes method, passing in the current 
                     Checked value of the TreeNode whose checked state changed. */
-                    CheckallChildNodes(e.Node, e.Node.Checked);
+                    CheckAllChildNodes(e.Node, e.Node.Checked);
                 }
             }
         }
-        public static void CheckallChildNodes(TreeNode treeNode, bool nodeChecked)
+        public static void CheckAllChildNodes(TreeNode treeNode, bool nodeChecked)
         {
             foreach (TreeNode node in treeNode.Nodes)
             {
                 node.Checked = nodeChecked;
                 if (node.Nodes.Count > 0)
                 {
-                    // If the current node has child nodes, call the CheckAllChildsNodes method recursively.
-                    CheckallChildNodes(node, nodeChecked);
+                    // If the current node has child nodes, call the CheckAllChildNodes method recursively.
+                    CheckAllChildNodes(node, nodeChecked);
                 }
             }
         }
@@ -551,9 +550,9 @@ namespace CyteDex
             {
                 if (nodeFound[0].Nodes.ContainsKey(srchValue) == false)
                 {
-                    myNodes = nodeFound[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
-                    myNodes.Tag = nodeTag;
-                    myNodes.Checked = true;
+                    newNode = nodeFound[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
+                    newNode.Tag = nodeTag;
+                    newNode.Checked = true;
                 }
             }
         }

@@ -117,7 +117,7 @@ namespace CyteDex
         private int ofileLenth = 0;
         private int itemFound = 0;
         private bool loadStop = false;
-        private TreeNode myNodes = null;
+        private TreeNode newNode = null;
         private TreeView hideTree;
         private string nodeTag = null;
         private string folderType = null;
@@ -132,7 +132,7 @@ namespace CyteDex
         private string othAddr = null;
         private string busAddr = null;
         private List<TreeNode> removeableNodeList = new List<TreeNode> { null };
-        private List<TreeNode> mynodeLists = new List<TreeNode> { null };
+        private List<TreeNode> keptNodeList = new List<TreeNode> { null };
         private PersonalStorage pstStorage = null;
         private MapiAttachmentCollection attachCollection = null;
         private FolderInfo selectedFolderInfo = null;
@@ -163,16 +163,16 @@ namespace CyteDex
         {
             foreach (TreeNode node in this.hideTree.Nodes)
             {
-                bool addNode = false;
+                bool isAdded = false;
                 foreach (TreeNode node2 in this.fldrList.Nodes)
                 {
                     if (node.Text == node2.Text)
                     {
-                        addNode = true;
+                        isAdded = true;
                         break;
                     }
                 }
-                if (!addNode)
+                if (!isAdded)
                 {
                     TreeNode newnode = this.fldrList.Nodes.Add(node.Text, node.Text, 0x19, 0x19);
                     newnode.Tag = node.Text;
@@ -203,7 +203,7 @@ namespace CyteDex
             foreach (FolderInfo folderInfo in folderInfoCollection)
             {
                 Application.DoEvents();
-                string newFilePath = null;
+                string parentKey = null;
                 this.itemFound = folderInfo.ContentCount;
                 if (this.itemFound > 0)
                 {
@@ -215,57 +215,56 @@ namespace CyteDex
                 }
                 if (folderInfo.RetrieveFullPath().Contains(@"\"))
                 {
-                    newFilePath = filePath + folderInfo.RetrieveFullPath().Substring(0, folderInfo.RetrieveFullPath().LastIndexOf(@"\"));
+                    parentKey = filePath + folderInfo.RetrieveFullPath().Substring(0, folderInfo.RetrieveFullPath().LastIndexOf(@"\"));
                 }
                 else
                 {
-                    newFilePath = filePath + folderInfo.RetrieveFullPath();
+                    parentKey = filePath + folderInfo.RetrieveFullPath();
                 }
                 if (folderInfo.DisplayName == "Sent Items")
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 5, 5);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 5, 5);
                 }
                 else if (folderInfo.DisplayName == "Deleted Items")
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 6, 6);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 6, 6);
                 }
                 else if (folderInfo.DisplayName == "Inbox")
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 3, 3);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 3, 3);
                 }
                 else if (folderInfo.DisplayName == "Drafts")
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 4, 4);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 4, 4);
                 }
-                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Calendar"))
+                else if ((parentKey + @"\" + folderInfo.DisplayName).Contains("Calendar"))
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 9, 9);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 9, 9);
                 }
-                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Contacts"))
+                else if ((parentKey + @"\" + folderInfo.DisplayName).Contains("Contacts"))
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 10, 10);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 10, 10);
                 }
-                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Tasks"))
+                else if ((parentKey + @"\" + folderInfo.DisplayName).Contains("Tasks"))
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x17, 0x17);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x17, 0x17);
                 }
-                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Journal"))
+                else if ((parentKey + @"\" + folderInfo.DisplayName).Contains("Journal"))
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x16, 0x16);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x16, 0x16);
                 }
-                else if ((newFilePath + @"\" + folderInfo.DisplayName).Contains("Notes"))
+                else if ((parentKey + @"\" + folderInfo.DisplayName).Contains("Notes"))
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x18, 0x18);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 0x18, 0x18);
                 }
                 else
                 {
-                    this.SearchAndAdd(newFilePath, newFilePath + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 2, 2);
+                    this.SearchAndAdd(parentKey, parentKey + @"\" + folderInfo.DisplayName, folderInfo.DisplayName, 2, 2);
                 }
                 Application.DoEvents();
                 if (folderInfo.HasSubFolders)
                 {
-                    FolderInfoCollection subfolder = folderInfo.GetSubFolders();
-                    this.addNodeTempList(subfolder, filePath);
+                    this.addNodeTempList(folderInfo.GetSubFolders(), filePath);
                 }
             }
         }
@@ -606,44 +605,44 @@ namespace CyteDex
         public void fileAdding()
         {
             List<string> fileAdd = new List<string>();
-            foreach (string fileofPst in globalVarIGN.pstFiles)
+            foreach (string file in globalVarIGN.pstFiles)
             {
-                bool addNode = false;
+                bool fileFound = false;
                 foreach (TreeNode node in this.fldrList.Nodes)
                 {
                     Application.DoEvents();
-                    if (node.Text == fileofPst)
+                    if (node.Text == file)
                     {
-                        addNode = true;
+                        fileFound = true;
                     }
                 }
-                if (!addNode)
+                if (!fileFound)
                 {
-                    fileAdd.Add(fileofPst);
+                    fileAdd.Add(file);
                 }
             }
             if (fileAdd.Count > 0)
             {
-                TreeNode oRootTreeNode = null;
+                TreeNode fileNode = null;
                 Application.DoEvents();
-                foreach (string ofile in fileAdd)
+                foreach (string fileName in fileAdd)
                 {
                     Application.DoEvents();
                     PersonalStorage pstStorage = null;
                     try
                     {
                         new Aspose.Email.License().SetLicense("Aspose.Email.lic");
-                        pstStorage = PersonalStorage.FromFile(ofile);
-                        oRootTreeNode = this.hideTree.Nodes.Add(ofile, ofile, 0x19, 0x19);
-                        oRootTreeNode.Checked = true;
+                        pstStorage = PersonalStorage.FromFile(fileName);
+                        fileNode = this.hideTree.Nodes.Add(fileName, fileName, 0x19, 0x19);
+                        fileNode.Checked = true;
                         Application.DoEvents();
                         this.nodeTag = "/" + pstStorage.RootFolder.DisplayName;
-                        this.SearchAndAdd(ofile, ofile + @"\" + pstStorage.RootFolder.DisplayName, pstStorage.RootFolder.DisplayName, 8, 8);
-                        FolderInfoCollection folderInfoCollection = pstStorage.RootFolder.GetSubFolders();
-                        string filePath = ofile + @"\";
+                        this.SearchAndAdd(fileName, fileName + @"\" + pstStorage.RootFolder.DisplayName, pstStorage.RootFolder.DisplayName, 8, 8);
+                        FolderInfoCollection subFolderCollection = pstStorage.RootFolder.GetSubFolders();
+                        string filePath = fileName + @"\";
                         this.ofileLenth++;
                         Application.DoEvents();
-                        this.addNodeTempList(folderInfoCollection, filePath);
+                        this.addNodeTempList(subFolderCollection, filePath);
                         pstStorage.Dispose();
                         this.ofileLenth++;
                         this.ofileLenth++;
@@ -772,8 +771,7 @@ namespace CyteDex
                 }
                 if (infoFolder.HasSubFolders)
                 {
-                    FolderInfoCollection subfolder = infoFolder.GetSubFolders();
-                    this.folderChecking(subfolder);
+                    this.folderChecking(infoFolder.GetSubFolders());
                 }
             }
         }
@@ -2024,7 +2022,7 @@ namespace CyteDex
         public void removeNode()
         {
             this.removeableNodeList.Clear();
-            this.mynodeLists.Clear();
+            this.keptNodeList.Clear();
             foreach (TreeNode node in this.fldrList.Nodes)
             {
                 this.removeNodeRecursive(node);
@@ -2034,10 +2032,10 @@ namespace CyteDex
                 List<TreeNode> tmpRemoveableNodeList = new List<TreeNode>();
                 foreach (TreeNode trm in this.removeableNodeList)
                 {
-                    if (this.mynodeLists.Count > 0)
+                    if (this.keptNodeList.Count > 0)
                     {
                         // A node stays when any kept node lies below it.
-                        if (!this.mynodeLists.Exists(fnd => fnd.FullPath.Contains(trm.FullPath)))
+                        if (!this.keptNodeList.Exists(fnd => fnd.FullPath.Contains(trm.FullPath)))
                         {
                             tmpRemoveableNodeList.Add(trm);
                         }
@@ -2080,7 +2078,7 @@ namespace CyteDex
                     }
                     else
                     {
-                        this.mynodeLists.Add(curNode);
+                        this.keptNodeList.Add(curNode);
                     }
                 }
                 else if (this.folderType == "Calendar")
@@ -2091,7 +2089,7 @@ namespace CyteDex
                     }
                     else
                     {
-                        this.mynodeLists.Add(curNode);
+                        this.keptNodeList.Add(curNode);
                     }
                 }
                 if (curNode.Nodes.Count != 0)
@@ -2159,9 +2157,9 @@ namespace CyteDex
             {
                 if (!parentnode[0].Nodes.ContainsKey(srchValue))
                 {
-                    this.myNodes = parentnode[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
-                    this.myNodes.Tag = this.nodeTag;
-                    this.myNodes.Checked = true;
+                    this.newNode = parentnode[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
+                    this.newNode.Tag = this.nodeTag;
+                    this.newNode.Checked = true;
                 }
             }
         }
@@ -2175,14 +2173,14 @@ namespace CyteDex
                 {
                     string itemCount = this.nodeTag.Substring(this.nodeTag.LastIndexOf("^") + 1);
                     this.nodeTag = this.nodeTag.Replace("^" + itemCount, "");
-                    this.myNodes = parentnode[0].Nodes.Add(srchValue, txtValue + " (" + itemCount + ")", imgValue, imageindex);
+                    this.newNode = parentnode[0].Nodes.Add(srchValue, txtValue + " (" + itemCount + ")", imgValue, imageindex);
                 }
                 else
                 {
-                    this.myNodes = parentnode[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
+                    this.newNode = parentnode[0].Nodes.Add(srchValue, txtValue, imgValue, imageindex);
                 }
-                this.myNodes.Tag = this.nodeTag;
-                this.myNodes.Checked = true;
+                this.newNode.Tag = this.nodeTag;
+                this.newNode.Checked = true;
             }
         }
 

@@ -193,7 +193,7 @@ namespace CyteDex.Tests
                 foreach (TreeNode file in tree.Nodes)
                 {
                     file.Checked = false;
-                    FormMerge.CheckallChildNodes(file, false);
+                    FormMerge.CheckAllChildNodes(file, false);
                 }
             }));
 

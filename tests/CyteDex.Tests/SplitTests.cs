@@ -176,7 +176,7 @@ namespace CyteDex.Tests
                 Check(form, "rdbSelectSplit");
                 TreeNode file = Helpers.Find<TreeView>(form, "fldrList").Nodes[0];
                 file.Checked = false;
-                FormSplit.CheckallChildNodes(file, false);
+                FormSplit.CheckAllChildNodes(file, false);
             }));
             Assert.False(globalVarIGN.splitFile);
         }
