@@ -520,8 +520,7 @@ namespace CyteDex
                     NetworkCredential networkCredential = new NetworkCredential(userName, password, domain);
                     // The connection state is checked first, so that a missing network is not
                     // reported as a bad user id or password.
-                    bool status = checkNetConnection();
-                    if (status)
+                    if (checkNetConnection())
                     {
                         try
                         {
@@ -551,8 +550,7 @@ namespace CyteDex
             globalVarIGN.pstFiles.Clear();
             for (int i = 0; i <= fldrList.Nodes.Count - 1; i++)
             {
-                TreeNode treenode = fldrList.Nodes[i];
-                addCheckedNodes(treenode);
+                addCheckedNodes(fldrList.Nodes[i]);
             }
 
             // File nodes count as entries, so at least two tags are needed, such as one file and

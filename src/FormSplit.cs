@@ -53,8 +53,7 @@ namespace CyteDex
                         else
                         {
                             globalVarIGN.splitByMonth = true;
-                            DateTime today = DateTime.Now;
-                            today = today.Date;
+                            DateTime today = DateTime.Now.Date;
                             // The cutoff is midnight today minus N months. AddMonths clamps the
                             // day to the end of the shorter month, so 31 May minus 3 gives 28 Feb,
                             // or 29 Feb in a leap year.
@@ -65,11 +64,10 @@ namespace CyteDex
                     {
                         globalVarIGN.splitBetween = true;
                         globalVarIGN.splitFromDate = dtpFrom.Value;
-                        globalVarIGN.splitToDate = dtpTo.Value;
                         // dtpTo.Value keeps its time of day, so the end bound is pushed one day
                         // later to take in items from the chosen last day. For example, a To of 10
                         // Mar 14:30 becomes 11 Mar 14:30.
-                        globalVarIGN.splitToDate = globalVarIGN.splitToDate.AddDays(1);
+                        globalVarIGN.splitToDate = dtpTo.Value.AddDays(1);
                     }
                     else
                     {
@@ -114,16 +112,11 @@ namespace CyteDex
 
                     for (int i = 0; i <= fldrList.Nodes.Count - 1; i++)
                     {
-                        TreeNode oNode = fldrList.Nodes[i];
-                        addCheckedNodes(oNode);
+                        addCheckedNodes(fldrList.Nodes[i]);
                     }
                     // The dialog only continues when more than one tag was collected. A checked
                     // file root counts as one entry by itself.
-                    if (globalVarIGN.selectedFolders.Count > 1)
-                    {
-
-                    }
-                    else
+                    if (globalVarIGN.selectedFolders.Count <= 1)
                     {
                         globalVarIGN.pstFiles = loadedFiles;
                         MessageBox.Show("Please select some folder !", "Zentedor PST Splitter & Merger", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -436,7 +436,7 @@ namespace CyteDex
             this.mapiMessage = this.listMapimessage[selectedIndex];
             this.mapiCalendar = (MapiCalendar) this.mapiMessage.ToMapiMessageItem();
             this.attachCollection = this.mapiMessage.Attachments;
-            string AttchName = null;
+            string calAttchName = null;
             if (this.attachCollection.Count != 0)
             {
                 foreach (MapiAttachment mapiAttachment in this.attachCollection)
@@ -447,12 +447,12 @@ namespace CyteDex
                         {
                             continue;
                         }
-                        if (AttchName == null)
+                        if (calAttchName == null)
                         {
-                            AttchName = mapiAttachment.LongFileName.Replace(":", "");
+                            calAttchName = mapiAttachment.LongFileName.Replace(":", "");
                             continue;
                         }
-                        AttchName = AttchName + ", " + mapiAttachment.LongFileName.Replace(":", "");
+                        calAttchName = calAttchName + ", " + mapiAttachment.LongFileName.Replace(":", "");
                     }
                 }
             }
@@ -467,7 +467,7 @@ namespace CyteDex
             this.txtbEndDt.Text = endDt.Substring(0, endDt.IndexOf(" "));
             this.txtbEndTm.Text = endDt.Substring(endDt.IndexOf(" ") + 1);
             this.lblRecu.Text = (this.mapiCalendar.Recurrence == null) ? "" : this.mapiCalendar.Recurrence.ClipStart.Date.ToString();
-            this.lblCalAttch.Text = AttchName;
+            this.lblCalAttch.Text = calAttchName;
             this.webBrowser2.DocumentText = this.htmlSanitizer.SanitizeDocument(this.mapiCalendar.BodyHtml);
             Application.DoEvents();
         }
