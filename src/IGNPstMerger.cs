@@ -206,7 +206,7 @@ namespace CyteDex
             globalVarIGN.taskComplete = true;
         }
 
-        //Method used to MergePstFile all targeted file folder into .pst file 
+        //Method used to merge all targeted file folders into the .pst file 
         public static void MergePstFile(FolderInfoCollection folderInfoCollection)
         {
             foreach (FolderInfo folderInfo in folderInfoCollection)
@@ -537,7 +537,7 @@ namespace CyteDex
                             }
                             else if (globalVarIGN.merge365)
                             {
-                                int totalCount = 0;
+                                int folderPos = 0;
 
                                 if (globalVarIGN.mergeFile)
                                 {
@@ -607,8 +607,8 @@ namespace CyteDex
                                             // otherwise topFolder itself is the target.
                                             if (path.Contains("/"))
                                             {
-                                                totalCount = totalCount + 1;
-                                                exchangeFolderCreation(path, totalCount, subFolder);
+                                                folderPos = folderPos + 1;
+                                                exchangeFolderCreation(path, folderPos, subFolder);
                                             }
                                             else
                                             {
@@ -633,8 +633,8 @@ namespace CyteDex
                                         {
                                             if (folder.Contains("/"))
                                             {
-                                                totalCount = totalCount + 1;
-                                                exchangeFolderCreation(folder, totalCount, subFolder);
+                                                folderPos = folderPos + 1;
+                                                exchangeFolderCreation(folder, folderPos, subFolder);
                                             }
                                             else
                                             {

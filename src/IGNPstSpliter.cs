@@ -14,7 +14,7 @@ namespace CyteDex
         public static PersonalStorage pstStorage = null;
         public static PersonalStorage newpstStorage = null;
         public static FolderInfo targetFolder = null;
-        public static String[] fileName;
+        public static String[] fileNameParts;
         public static string rootFolderName = null;
         public static string savePath = null;
         public static string pstFileName = null;
@@ -300,8 +300,8 @@ namespace CyteDex
                                 // Removes any earlier "(n)" suffix before adding the next counter.
                                 // For example, "archive(0)" becomes "archive(1)". fileNameCounter
                                 // is never reset, so numbering continues across source files.
-                                fileName = pstFileName.Split('(');
-                                pstFileName = fileName[0];
+                                fileNameParts = pstFileName.Split('(');
+                                pstFileName = fileNameParts[0];
                                 pstFileName = pstFileName + "(" + fileNameCounter + ")";
                                 fileNameCounter = fileNameCounter + 1;
                                 newpstStorage.Dispose();
